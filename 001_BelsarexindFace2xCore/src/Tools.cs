@@ -12,7 +12,7 @@ namespace Belsarex.indFace2x.Core
         /// <param name="onMu">Eklenecekyolu: Baştansa true/Sonsa false olarak tanımlanamalı</param>
         /// <param name="eklenecekKarakter">String değişkene eklenecek karakter</param>
         /// <returns>Düzenlenmiş string değişken döner</returns>
-        public static string karakterEkle(string metin, int length, bool onMu, char eklenecekKarakter)
+        public static string karakterEkle(this string metin, int length, bool onMu, char eklenecekKarakter)
         {
             // A negative length makes the string constructor throw before any padding is done.
             string eklenecek = new string(eklenecekKarakter, length);
