@@ -4,7 +4,7 @@ using Microsoft.Office.Interop.Excel;
 using System.Net.Sockets;
 using Belsarex.indFace2x.Core;
 using Belsarex.indface2x.Devices;
-using BelsarexModBusDll;
+using ModBusDll;
 
 namespace Belsarex.indFace2x.GUI
 {

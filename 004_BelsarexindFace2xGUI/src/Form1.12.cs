@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Belsarex.indFace2x.Devices;
+using Belsarex.indface2x.Devices;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Belsarex.indFace2x.GUI

@@ -417,33 +417,33 @@ namespace Belsarex.indFace2x.GUI
             if (cihazdanOku == null || cihazdanOku.Length == 0) return;
             if (cihazdanOku[0] == GlobalVariable.address && cihazdanOku[1] == 3)
             {
-                GlobalVariable.id1.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.id1.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.id1.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
-                GlobalVariable.id1.firstReadByte = 11;
-                GlobalVariable.id1.memoryInfoLength = 32;
-                GlobalVariable.id1.whichMemory = "id1";
+                GlobalVariable.DeviceIdMemoryOne.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
+                GlobalVariable.DeviceIdMemoryOne.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
+                GlobalVariable.DeviceIdMemoryOne.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                GlobalVariable.DeviceIdMemoryOne.firstReadByte = 11;
+                GlobalVariable.DeviceIdMemoryOne.memoryInfoLength = 32;
+                GlobalVariable.DeviceIdMemoryOne.whichMemory = "id1";
                 add += 8;
-                GlobalVariable.id2.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.id2.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.id2.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
-                GlobalVariable.id2.firstReadByte = 11;
-                GlobalVariable.id2.memoryInfoLength = 32;
-                GlobalVariable.id2.whichMemory = "id2";
+                GlobalVariable.DeviceIdMemoryTwo.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
+                GlobalVariable.DeviceIdMemoryTwo.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
+                GlobalVariable.DeviceIdMemoryTwo.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                GlobalVariable.DeviceIdMemoryTwo.firstReadByte = 11;
+                GlobalVariable.DeviceIdMemoryTwo.memoryInfoLength = 32;
+                GlobalVariable.DeviceIdMemoryTwo.whichMemory = "id2";
                 add += 8;
-                GlobalVariable.pt.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.pt.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.pt.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
-                GlobalVariable.pt.firstReadByte = 9;
-                GlobalVariable.pt.memoryInfoLength = 4;
-                GlobalVariable.pt.whichMemory = "pt";
+                GlobalVariable.ParameterTableMemory.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
+                GlobalVariable.ParameterTableMemory.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
+                GlobalVariable.ParameterTableMemory.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                GlobalVariable.ParameterTableMemory.firstReadByte = 9;
+                GlobalVariable.ParameterTableMemory.memoryInfoLength = 4;
+                GlobalVariable.ParameterTableMemory.whichMemory = "pt";
                 add += 8;
-                GlobalVariable.apw.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.apw.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.apw.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
-                GlobalVariable.apw.firstReadByte = 9;
-                GlobalVariable.apw.memoryInfoLength = 4;
-                GlobalVariable.apw.whichMemory = "apw";
+                GlobalVariable.ApplicationWriteMemory.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
+                GlobalVariable.ApplicationWriteMemory.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
+                GlobalVariable.ApplicationWriteMemory.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                GlobalVariable.ApplicationWriteMemory.firstReadByte = 9;
+                GlobalVariable.ApplicationWriteMemory.memoryInfoLength = 4;
+                GlobalVariable.ApplicationWriteMemory.whichMemory = "apw";
                 add += 8;
                 GlobalVariable.setW.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
                 GlobalVariable.setW.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
@@ -459,12 +459,12 @@ namespace Belsarex.indFace2x.GUI
                 GlobalVariable.setC.memoryInfoLength = 24;
                 GlobalVariable.setC.whichMemory = "setC";
                 add += 8;
-                GlobalVariable.epl.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.epl.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.epl.quantity = 5;
-                GlobalVariable.epl.firstReadByte = 9;
-                GlobalVariable.epl.memoryInfoLength = 206;
-                GlobalVariable.epl.whichMemory = "epl";
+                GlobalVariable.EplMemory.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
+                GlobalVariable.EplMemory.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
+                GlobalVariable.EplMemory.quantity = 5;
+                GlobalVariable.EplMemory.firstReadByte = 9;
+                GlobalVariable.EplMemory.memoryInfoLength = 206;
+                GlobalVariable.EplMemory.whichMemory = "epl";
             }
         }
 

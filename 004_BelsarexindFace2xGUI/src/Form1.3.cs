@@ -50,7 +50,7 @@ namespace Belsarex.indFace2x.GUI
                     stripLblDescription.Text = GlobalVariable.Message[4];
                     Application.DoEvents();
 
-                    readMemory(GlobalVariable.id1, IdGrid1);
+                    readMemory(GlobalVariable.DeviceIdMemoryOne, IdGrid1);
 
                     stripLblDescription.Text = GlobalVariable.Message[5];
                     Application.DoEvents();
@@ -74,7 +74,7 @@ namespace Belsarex.indFace2x.GUI
                     stripLblDescription.Text = GlobalVariable.Message[6];
                     Application.DoEvents();
 
-                    readMemory(GlobalVariable.id2, IdGrid2);
+                    readMemory(GlobalVariable.DeviceIdMemoryTwo, IdGrid2);
 
                     stripLblDescription.Text = GlobalVariable.Message[7];
                     Application.DoEvents();
@@ -95,7 +95,7 @@ namespace Belsarex.indFace2x.GUI
                      stripLblDescription.Text = GlobalVariable.Message[8];
                      Application.DoEvents();
 
-                     readMemory(GlobalVariable.pt, PtGrid);
+                     readMemory(GlobalVariable.ParameterTableMemory, PtGrid);
 
                      stripLblDescription.Text = GlobalVariable.Message[9];
                      Application.DoEvents();
@@ -109,7 +109,7 @@ namespace Belsarex.indFace2x.GUI
                      stripLblDescription.Text = GlobalVariable.Message[10];
                      Application.DoEvents();
 
-                     readMemory(GlobalVariable.apw, ApwGrid);
+                     readMemory(GlobalVariable.ApplicationWriteMemory, ApwGrid);
 
                      stripLblDescription.Text = GlobalVariable.Message[11];
                      Application.DoEvents();
@@ -447,7 +447,7 @@ namespace Belsarex.indFace2x.GUI
                      stripLblDescription.Text = GlobalVariable.Message[16];
                      Application.DoEvents();
                     
-                     writeMemory(GlobalVariable.id1, IdGrid1);
+                     writeMemory(GlobalVariable.DeviceIdMemoryOne, IdGrid1);
                    
                      stripLblDescription.Text = GlobalVariable.Message[17];
                      Application.DoEvents();
@@ -466,7 +466,7 @@ namespace Belsarex.indFace2x.GUI
                      stripLblDescription.Text = GlobalVariable.Message[18];
                      Application.DoEvents();
                     
-                     writeMemory(GlobalVariable.id2, IdGrid2);
+                     writeMemory(GlobalVariable.DeviceIdMemoryTwo, IdGrid2);
                    
                      stripLblDescription.Text = GlobalVariable.Message[19];
                      Application.DoEvents();
@@ -484,7 +484,7 @@ namespace Belsarex.indFace2x.GUI
                      stripLblDescription.Text = GlobalVariable.Message[20];
                      Application.DoEvents();
                    
-                     writeMemory(GlobalVariable.pt, PtGrid);
+                     writeMemory(GlobalVariable.ParameterTableMemory, PtGrid);
                     
                      stripLblDescription.Text = GlobalVariable.Message[21];
                      Application.DoEvents();
@@ -496,7 +496,7 @@ namespace Belsarex.indFace2x.GUI
                      stripLblDescription.Text = GlobalVariable.Message[22];
                      Application.DoEvents();
                    
-                     writeMemory(GlobalVariable.apw, ApwGrid);
+                     writeMemory(GlobalVariable.ApplicationWriteMemory, ApwGrid);
                     
                      stripLblDescription.Text = GlobalVariable.Message[23];
                      Application.DoEvents();

@@ -261,9 +261,9 @@ namespace Belsarex.indFace2x.GUI
 				case "connect":
 					// connectionMode 2 selects serial. Any other value selects Ethernet.
 					if (GlobalVariable.connectionMode == 2)
-						modBusDll1.BaglantıTipi = ModBusDll.Baglantı.seri;
+						modBusDll1.BaglantıTipi = ModBusDll.Baglantı.SeriPort;
 					else
-						modBusDll1.BaglantıTipi = ModBusDll.Baglantı.ethernet;
+						modBusDll1.BaglantıTipi = ModBusDll.Baglantı.Ethernet;
 					modBusDll1.Ip_No = GlobalVariable.ipNo;
 					modBusDll1.Ip_Port = GlobalVariable.portNo;
 					modBusDll1.ComPortName = GlobalVariable.portName;
@@ -388,7 +388,7 @@ namespace Belsarex.indFace2x.GUI
 			WriteMemoryIdName();
 			stripLblDescription.Text = GlobalVariable.Message[16];
 			Application.DoEvents();
-			writeMemory(GlobalVariable.id1, IdGrid1);
+			writeMemory(GlobalVariable.DeviceIdMemoryOne, IdGrid1);
 			stripLblDescription.Text = GlobalVariable.Message[17];
 			Application.DoEvents();
 			System.Threading.Thread.Sleep(200);
@@ -396,21 +396,21 @@ namespace Belsarex.indFace2x.GUI
 			WriteMemoryIdName();
 			stripLblDescription.Text = GlobalVariable.Message[18];
 			Application.DoEvents();
-			writeMemory(GlobalVariable.id2, IdGrid2);
+			writeMemory(GlobalVariable.DeviceIdMemoryTwo, IdGrid2);
 			stripLblDescription.Text = GlobalVariable.Message[19];
 			Application.DoEvents();
 			System.Threading.Thread.Sleep(200);
 			timerDisplay.Stop();
 			stripLblDescription.Text = GlobalVariable.Message[20];
 			Application.DoEvents();
-			writeMemory(GlobalVariable.pt, PtGrid);
+			writeMemory(GlobalVariable.ParameterTableMemory, PtGrid);
 			stripLblDescription.Text = GlobalVariable.Message[21];
 			Application.DoEvents();
 			System.Threading.Thread.Sleep(200);
 			timerDisplay.Stop();
 			stripLblDescription.Text = GlobalVariable.Message[22];
 			Application.DoEvents();
-			writeMemory(GlobalVariable.apw, ApwGrid);
+			writeMemory(GlobalVariable.ApplicationWriteMemory, ApwGrid);
 			stripLblDescription.Text = GlobalVariable.Message[23];
 			Application.DoEvents();
 			System.Threading.Thread.Sleep(200);
@@ -442,7 +442,7 @@ namespace Belsarex.indFace2x.GUI
 			ReadMemoryIdName();
 			stripLblDescription.Text = GlobalVariable.Message[4];
 			Application.DoEvents();
-			readMemory(GlobalVariable.id1, IdGrid1);
+			readMemory(GlobalVariable.DeviceIdMemoryOne, IdGrid1);
 			stripLblDescription.Text = GlobalVariable.Message[5];
 			Application.DoEvents();
 			timerDisplay.Stop();
@@ -450,21 +450,21 @@ namespace Belsarex.indFace2x.GUI
 			ReadMemoryIdName();
 			stripLblDescription.Text = GlobalVariable.Message[6];
 			Application.DoEvents();
-			readMemory(GlobalVariable.id2, IdGrid2);
+			readMemory(GlobalVariable.DeviceIdMemoryTwo, IdGrid2);
 			stripLblDescription.Text = GlobalVariable.Message[7];
 			Application.DoEvents();
 			timerDisplay.Stop();
 			clearGrid(PtGrid);
 			stripLblDescription.Text = GlobalVariable.Message[8];
 			Application.DoEvents();
-			readMemory(GlobalVariable.pt, PtGrid);
+			readMemory(GlobalVariable.ParameterTableMemory, PtGrid);
 			stripLblDescription.Text = GlobalVariable.Message[9];
 			Application.DoEvents();
 			timerDisplay.Stop();
 			clearGrid(ApwGrid);
 			stripLblDescription.Text = GlobalVariable.Message[10];
 			Application.DoEvents();
-			readMemory(GlobalVariable.apw, ApwGrid);
+			readMemory(GlobalVariable.ApplicationWriteMemory, ApwGrid);
 			stripLblDescription.Text = GlobalVariable.Message[11];
 			Application.DoEvents();
 			timerDisplay.Stop();

@@ -14,8 +14,6 @@ namespace Belsarex.indFace2x.GUI
     {
         #region Variable
 
-        private bool _connectedToDevice;
-        private FillGlobalParameter _device;
 
         #endregion Variable
 

@@ -585,14 +585,14 @@ namespace Belsarex.indFace2x.GUI
             int k;
 
             int counter = 0;
-            if (!GlobalVariable.comeFromBackup) pBar.Maximum = GlobalVariable.epl.quantity;
-            var length = GlobalVariable.epl.memoryInfoLength;
-            var combinedValue = GlobalVariable.epl.startingOfNvm + GlobalVariable.epl.length;
+            if (!GlobalVariable.comeFromBackup) pBar.Maximum = GlobalVariable.EplMemory.quantity;
+            var length = GlobalVariable.EplMemory.memoryInfoLength;
+            var combinedValue = GlobalVariable.EplMemory.startingOfNvm + GlobalVariable.EplMemory.length;
 
             try
             {
                 txtEplPrinter.Text = "";
-                for (var i = Convert.ToInt32(GlobalVariable.epl.startingOfNvm); i < combinedValue; i = i + length)
+                for (var i = Convert.ToInt32(GlobalVariable.EplMemory.startingOfNvm); i < combinedValue; i = i + length)
                 {
                     data1 = BitConverter.GetBytes(i);
                     data1.CopyTo(data, 0);
@@ -631,7 +631,7 @@ namespace Belsarex.indFace2x.GUI
                         Application.DoEvents();
                         if (response[0] == GlobalVariable.address && response[1] == 3)
                         {
-                            data3 = new byte[GlobalVariable.epl.memoryInfoLength];
+                            data3 = new byte[GlobalVariable.EplMemory.memoryInfoLength];
                             // The payload starts at offset 9 of the reply. A block whose third
                             // byte is 0 is not appended.
                             Array.Copy(response, 9, data3, 0, length);
@@ -640,7 +640,7 @@ namespace Belsarex.indFace2x.GUI
                             counter++;
 
                             if (!GlobalVariable.comeFromBackup) pBar.Value = counter;
-                            if (GlobalVariable.epl.quantity == counter)
+                            if (GlobalVariable.EplMemory.quantity == counter)
                             {
                                 break;
                             }
@@ -652,7 +652,7 @@ namespace Belsarex.indFace2x.GUI
                         counter++;
 
                     // Reading stops after epl.quantity blocks or on the first empty or null reply.
-                    if (GlobalVariable.epl.quantity > counter && !isTimeout)
+                    if (GlobalVariable.EplMemory.quantity > counter && !isTimeout)
                     {
                         if (!GlobalVariable.comeFromBackup) pBar.Value = counter;
                     }
@@ -718,11 +718,11 @@ namespace Belsarex.indFace2x.GUI
             byte[] data3;
 
             int counter = 0;
-            if (!GlobalVariable.comeFromBackup) pBar.Maximum = GlobalVariable.epl.quantity;
-            var length = GlobalVariable.epl.memoryInfoLength;
-            double combinedValue = GlobalVariable.epl.startingOfNvm + GlobalVariable.epl.length;
+            if (!GlobalVariable.comeFromBackup) pBar.Maximum = GlobalVariable.EplMemory.quantity;
+            var length = GlobalVariable.EplMemory.memoryInfoLength;
+            double combinedValue = GlobalVariable.EplMemory.startingOfNvm + GlobalVariable.EplMemory.length;
 
-            for (var i = Convert.ToInt32(GlobalVariable.epl.startingOfNvm); i < combinedValue; i = i + length)
+            for (var i = Convert.ToInt32(GlobalVariable.EplMemory.startingOfNvm); i < combinedValue; i = i + length)
             {
                 var data = new byte[length + 6];
 
@@ -763,7 +763,7 @@ namespace Belsarex.indFace2x.GUI
                     }
                     j++;
                 } while (j < 5 && response[9] != 0x04);
-                if (GlobalVariable.epl.quantity == counter || d)
+                if (GlobalVariable.EplMemory.quantity == counter || d)
                 {
                     break;
                 }

@@ -685,12 +685,12 @@ namespace Belsarex.indFace2x.GUI
 			this.TabPrintOut.Text = "Print Out";
 			this.TabPrintOut.UseVisualStyleBackColor = true;
 			this.modBusDll1.BackColor = global::System.Drawing.Color.Transparent;
-			this.modBusDll1.BaglantıTipi = global::ModBusDll.Baglantı.MODBUS_ASCII;
+			this.modBusDll1.BaglantıTipi = global::ModBusDll.Baglantı.SeriPort;
 			this.modBusDll1.Baslik = "Başlık";
 			this.modBusDll1.Baudrate = 19200;
 			this.modBusDll1.BorderStyle = global::System.Windows.Forms.BorderStyle.FixedSingle;
 			this.modBusDll1.CihazAdresi = 1;
-			this.modBusDll1.CihazTipi = global::ModBusDll.Cihaz_Tipi.CPower4484;
+			this.modBusDll1.CihazTipi = global::ModBusDll.Cihaz_Tipi.BX1;
 			this.modBusDll1.ComPortName = "COM3";
 			this.modBusDll1.DataBit = 8;
 			this.modBusDll1.DeltaPV = 0.0;
@@ -700,7 +700,7 @@ namespace Belsarex.indFace2x.GUI
 			this.modBusDll1.Ip_Port = 0;
 			this.modBusDll1.Location = new global::System.Drawing.Point(75, 12);
 			this.modBusDll1.Name = "modBusDll1";
-			this.modBusDll1.NoktaYeriÖzel = global::ModBusDll.nokta.Nokta_Yok;
+			this.modBusDll1.NoktaYeriÖzel = global::ModBusDll.nokta.Sıfır;
 			this.modBusDll1.Paritys = global::System.IO.Ports.Parity.None;
 			this.modBusDll1.Size = new global::System.Drawing.Size(299, 167);
 			this.modBusDll1.StopBit = global::System.IO.Ports.StopBits.One;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Belsarex.indface2x.Core;
+using Belsarex.indFace2x.Core;
 using Belsarex.indface2x.Devices;
 using System.Threading;
 
