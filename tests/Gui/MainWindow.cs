@@ -1,0 +1,141 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Belsarex.indface2x.Devices;
+using Belsarex.indFace2x.GUI;
+
+namespace indFace2x.Tests.Gui
+{
+    /// <summary>
+    /// The main window made as Login makes it, with the indicator stand-in on a free port and the
+    /// connection settings pointed at it.
+    /// </summary>
+    public sealed class MainWindow : IDisposable
+    {
+        public IndicatorFixture Indicator { get; }
+        public Form1 Form { get; }
+
+        public MainWindow(string model = "BX25", string options = "")
+        {
+            Indicator = new IndicatorFixture(options);
+            GlobalVariable.pathExe = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            GlobalVariable.deviceString = model;
+            GlobalVariable.displayTimerStep = 0;
+            GlobalVariable.counterWaitDllAnswer = 0;
+            GlobalVariable.counterStatusCanNotRead = 0;
+            Form = new Form1(model);
+            Form.Show();
+            Pump(100);
+            GlobalVariable.connectionMode = 1;
+            GlobalVariable.ipNo = "127.0.0.1";
+            GlobalVariable.portNo = Indicator.Port;
+            GlobalVariable.address = 1;
+        }
+
+        public T Get<T>(string field)
+        {
+            return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            return typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).Invoke(Form, args);
+        }
+
+        /// <summary>
+        /// Shows the tab page that holds the control, then clicks it as a user would.
+        /// </summary>
+        public void Click(string button)
+        {
+            Control control = Get<Control>(button);
+            for (Control c = control; c != null; c = c.Parent)
+            {
+                TabPage page = c as TabPage;
+                if (page != null && page.Parent is TabControl)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            }
+            Pump(20);
+            if (control is Button) ((Button)control).PerformClick();
+            else if (control is RadioButton) ((RadioButton)control).Checked = true;
+            Pump(50);
+        }
+
+        public void Menu(string item)
+        {
+            Get<ToolStripMenuItem>(item).PerformClick();
+            Pump(50);
+        }
+
+        public void Connect()
+        {
+            Click("btnConnect");
+            Until(() => Get<Label>("lblDisplay").Text != "" && Get<Label>("lblDisplay").Text != GlobalVariable.Message[115]);
+        }
+
+        public string Display { get { return Get<Label>("lblDisplay").Text; } }
+
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            } while (DateTime.Now < end);
+        }
+
+        /// <summary>
+        /// Pumps the window until the condition holds (at most ten seconds).
+        /// </summary>
+        public static void Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < end) Pump(20);
+        }
+
+        /// <summary>
+        /// Answers the next dialog (message box or input box) with the button of that text, after
+        /// typing input into its text box when one is given; returns the dialog's caption.
+        /// </summary>
+        public static Func<string> Answer(string button, string input = null)
+        {
+            string caption = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Control[] controls = All(dialog).ToArray();
+                    Button target = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                    if (target == null) continue;
+                    if (input != null) controls.OfType<TextBox>().First().Text = input;
+                    caption = dialog.Text;
+                    timer.Stop();
+                    target.PerformClick();
+                }
+            };
+            timer.Start();
+            return () => { timer.Stop(); return caption; };
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        public void Dispose()
+        {
+            Get<System.Windows.Forms.Timer>("timerDisplay").Stop();
+            Get<ModBusDll.ModBusDll>("modBusDll1").Close();
+            Form.Dispose();
+            Pump(20);
+            Indicator.Dispose();
+        }
+    }
+}
