@@ -19,6 +19,9 @@ namespace indFace2x.Tests.Gui
                 Assert.Equal(7, window.Get<DataGridView>("dgSetPoint").RowCount);
                 Assert.True(window.Get<DataGridView>("dgIO").RowCount >= 12);
                 Assert.Equal(8, window.Get<TabControl>("tabMemory").TabPages.Count);
+                Assert.Equal("47045", GlobalVariable.Message[156]);
+                Assert.Equal("47028", GlobalVariable.Message[167]);
+                Assert.Equal(1030, window.Get<TextBox>("txtEplPrinter").MaxLength);
             }
         }
 
