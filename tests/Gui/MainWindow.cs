@@ -17,7 +17,7 @@ namespace indFace2x.Tests.Gui
         public IndicatorFixture Indicator { get; }
         public Form1 Form { get; }
 
-        public MainWindow(string model = "BX25", string options = "")
+        public MainWindow(string model = "BX25", string options = "", bool pointAtIndicator = true)
         {
             Indicator = new IndicatorFixture(options);
             GlobalVariable.pathExe = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
@@ -28,6 +28,7 @@ namespace indFace2x.Tests.Gui
             Form = new Form1(model);
             Form.Show();
             Pump(100);
+            if (!pointAtIndicator) return;
             GlobalVariable.connectionMode = 1;
             GlobalVariable.ipNo = "127.0.0.1";
             GlobalVariable.portNo = Indicator.Port;
@@ -96,10 +97,10 @@ namespace indFace2x.Tests.Gui
         }
 
         /// <summary>
-        /// Answers the next dialog (message box or input box) with the button of that text, after
-        /// typing input into its text box when one is given; returns the dialog's caption.
+        /// Answers the next dialog (message box, input box, file or settings dialog) with the
+        /// button of that text, after letting fill set its controls; returns the dialog's caption.
         /// </summary>
-        public static Func<string> Answer(string button, string input = null)
+        public static Func<string> Answer(string button, Action<Form> fill = null)
         {
             string caption = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -107,17 +108,29 @@ namespace indFace2x.Tests.Gui
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    Control[] controls = All(dialog).ToArray();
-                    Button target = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                    Button target = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
                     if (target == null) continue;
-                    if (input != null) controls.OfType<TextBox>().First().Text = input;
-                    caption = dialog.Text;
                     timer.Stop();
+                    if (fill != null) fill(dialog);
+                    caption = dialog.Text;
                     target.PerformClick();
                 }
             };
             timer.Start();
             return () => { timer.Stop(); return caption; };
+        }
+
+        /// <summary>
+        /// Types text into the dialog's first text box.
+        /// </summary>
+        public static Action<Form> Type(string text)
+        {
+            return dialog => All(dialog).OfType<TextBox>().First().Text = text;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return All(parent).OfType<T>().First(c => c.Name == name);
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control parent)
