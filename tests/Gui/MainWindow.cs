@@ -77,6 +77,43 @@ namespace indFace2x.Tests.Gui
 
         public string Display { get { return Get<Label>("lblDisplay").Text; } }
 
+        /// <summary>
+        /// The text shown in column 2 of the row with that tag.
+        /// </summary>
+        public string Cell(string grid, string tag)
+        {
+            DataGridView dg = Get<DataGridView>(grid);
+            return Convert.ToString(dg[2, Row(dg, tag)].Value);
+        }
+
+        static int Row(DataGridView dg, string tag)
+        {
+            for (int i = 0; i < dg.RowCount; i++)
+                if (dg[0, i].Value.ToString() == tag) return i;
+            throw new ArgumentException(tag);
+        }
+
+        /// <summary>
+        /// Edits a row as a user does: a click on its value cell, then a choice from the list or a
+        /// typed value.
+        /// </summary>
+        public void Edit(string grid, string tag, string value)
+        {
+            DataGridView dg = Get<DataGridView>(grid);
+            int row = Row(dg, tag);
+            dg.CurrentCell = dg[2, row];
+            Call(grid + "_CellClick", dg, new DataGridViewCellEventArgs(2, row));
+            ComboBox combo = Get<ComboBox>("cmbParameterValues");
+            if (combo.DropDownStyle == ComboBoxStyle.DropDownList)
+                combo.SelectedIndex = combo.FindStringExact(value);
+            else
+            {
+                combo.Text = value;
+                Call("cmbParameterValues_SelectedIndexChanged", combo, EventArgs.Empty);
+            }
+            Pump(20);
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
