@@ -78,6 +78,18 @@ namespace indFace2x.Tests.Gui
         public string Display { get { return Get<Label>("lblDisplay").Text; } }
 
         /// <summary>
+        /// The data bytes of a block as the stand-in holds it, read over a link of its own.
+        /// </summary>
+        public byte[] Block(int reference, int words)
+        {
+            var link = new ModBusDll.ModBusDll { BaglantıTipi = ModBusDll.Baglantı.Ethernet, Ip_No = "127.0.0.1", Ip_Port = Indicator.Port, CihazAdresi = 1 };
+            link.Open();
+            byte[] frame = link.CihazOkuByte(reference, words);
+            link.Close();
+            return frame.Skip(3).Take(words * 2).ToArray();
+        }
+
+        /// <summary>
         /// The text shown in column 2 of the row with that tag.
         /// </summary>
         public string Cell(string grid, string tag)
