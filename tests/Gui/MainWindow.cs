@@ -146,8 +146,9 @@ namespace indFace2x.Tests.Gui
         }
 
         /// <summary>
-        /// Answers the next dialog (message box, input box, file or settings dialog) with the
-        /// button of that text, after letting fill set its controls; returns the dialog's caption.
+        /// Answers each dialog (message box, input box, settings dialog) with the button of that
+        /// text, after letting fill set its controls, until the returned function is called; that
+        /// stops it and gives the first dialog's caption.
         /// </summary>
         public static Func<string> Answer(string button, Action<Form> fill = null)
         {
@@ -159,9 +160,8 @@ namespace indFace2x.Tests.Gui
                 {
                     Button target = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
                     if (target == null) continue;
-                    timer.Stop();
                     if (fill != null) fill(dialog);
-                    caption = dialog.Text;
+                    if (caption == null) caption = dialog.Text;
                     target.PerformClick();
                 }
             };
