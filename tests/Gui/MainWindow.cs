@@ -51,6 +51,14 @@ namespace indFace2x.Tests.Gui
         public void Click(string button)
         {
             Control control = Get<Control>(button);
+            ShowPage(control);
+            if (control is Button) ((Button)control).PerformClick();
+            else if (control is RadioButton) ((RadioButton)control).Checked = true;
+            Pump(50);
+        }
+
+        void ShowPage(Control control)
+        {
             for (Control c = control; c != null; c = c.Parent)
             {
                 TabPage page = c as TabPage;
@@ -58,9 +66,6 @@ namespace indFace2x.Tests.Gui
                     ((TabControl)page.Parent).SelectedTab = page;
             }
             Pump(20);
-            if (control is Button) ((Button)control).PerformClick();
-            else if (control is RadioButton) ((RadioButton)control).Checked = true;
-            Pump(50);
         }
 
         public void Menu(string item)
@@ -112,6 +117,7 @@ namespace indFace2x.Tests.Gui
         public void Edit(string grid, string tag, string value)
         {
             DataGridView dg = Get<DataGridView>(grid);
+            ShowPage(dg);
             int row = Row(dg, tag);
             dg.CurrentCell = dg[2, row];
             Call(grid + "_CellClick", dg, new DataGridViewCellEventArgs(2, row));
@@ -176,6 +182,16 @@ namespace indFace2x.Tests.Gui
         {
             return dialog => All(dialog).OfType<TextBox>().First().Text = text;
         }
+
+        /// <summary>
+        /// Enters a file name into a file dialog.
+        /// </summary>
+        public static Action<Form> FileName(string path)
+        {
+            return dialog => All(dialog).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+        }
+
+        public string Status { get { return Get<StatusStrip>("statusStrip1").Items["stripLblDescription"].Text; } }
 
         public static T Find<T>(Control parent, string name) where T : Control
         {
