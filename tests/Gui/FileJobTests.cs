@@ -90,11 +90,11 @@ namespace indFace2x.Tests.Gui
             {
                 window.Connect();
                 window.Click("btnReadParameters");
-                DateTime before = DateTime.Now.AddSeconds(-1);
+                foreach (string old in Directory.GetFiles(Path.GetTempPath(), "indFace2x-2*.xlsx")) File.Delete(old);
                 var shown = MainWindow.Answer("OK");
                 window.Menu("menuPrint");
                 shown();
-                string path = Directory.GetFiles(Path.GetTempPath(), "indFace2x-2*.xlsx").Single(f => File.GetLastWriteTime(f) >= before);
+                string path = Directory.GetFiles(Path.GetTempPath(), "indFace2x-2*.xlsx").Single();
                 using (var book = new XLWorkbook(path))
                 {
                     Assert.Equal(new[] { "Parameters", "Calibration", "SetPoints", "IO", "Ethernet" }, book.Worksheets.Select(w => w.Name));

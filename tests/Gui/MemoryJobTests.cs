@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -102,13 +103,11 @@ namespace indFace2x.Tests.Gui
             using (var window = new MainWindow())
             {
                 Fill(window);
-                string saved = null;
-                var shown = MainWindow.Answer("OK", dialog => saved = dialog.Text);
+                foreach (string old in Directory.GetFiles(Path.GetTempPath(), "indFace2x-2*.xlsx")) File.Delete(old);
+                var shown = MainWindow.Answer("OK");
                 window.Click("btnSetMemory");
-                shown();
-                string path = Directory.GetFiles(Path.GetTempPath(), "indFace2x-*.xlsx")[0];
-                foreach (string file in Directory.GetFiles(Path.GetTempPath(), "indFace2x-*.xlsx"))
-                    if (File.GetLastWriteTime(file) > File.GetLastWriteTime(path)) path = file;
+                Assert.Equal("Excel", shown());
+                string path = Directory.GetFiles(Path.GetTempPath(), "indFace2x-2*.xlsx").Single();
                 window.Call("clearAllMemoryGrid");
                 Assert.Equal("", Text(window.Get<DataGridView>("IdGrid1"), 0, 1));
                 var release = MainWindow.Answer("OK");
