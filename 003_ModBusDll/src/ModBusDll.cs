@@ -161,19 +161,12 @@ namespace ModBusDll
                 header = ReadExactly(stream.Read, 7);
             } while (header[0] != frame[0] || header[1] != frame[1]);
             byte[] body = ReadExactly(stream.Read, ((header[4] << 8) | header[5]) - 1);
-            byte[] reply = new byte[body.Length + 3];
-            reply[0] = header[6];
-            body.CopyTo(reply, 1);
-            AddCrc(reply);
-            return reply;
+            return RtuFrame(header[6], body);
         }
 
         byte[] RtuRequest(byte[] pdu, int wait)
         {
-            byte[] frame = new byte[pdu.Length + 3];
-            frame[0] = (byte)CihazAdresi;
-            pdu.CopyTo(frame, 1);
-            AddCrc(frame);
+            byte[] frame = RtuFrame((byte)CihazAdresi, pdu);
             serialPort.DiscardInBuffer();
             serialPort.Write(frame, 0, frame.Length);
             serialPort.ReadTimeout = wait;
@@ -201,13 +194,17 @@ namespace ModBusDll
         }
 
         /// <summary>
-        /// Writes the CRC-16/Modbus of all but the last two bytes into those two, low byte first.
+        /// The RTU frame of a PDU: address, PDU, then its CRC-16/Modbus, low byte first.
         /// </summary>
-        public static void AddCrc(byte[] frame)
+        public static byte[] RtuFrame(byte address, byte[] pdu)
         {
+            byte[] frame = new byte[pdu.Length + 3];
+            frame[0] = address;
+            pdu.CopyTo(frame, 1);
             ushort crc = Crc(frame, frame.Length - 2);
             frame[frame.Length - 2] = (byte)crc;
             frame[frame.Length - 1] = (byte)(crc >> 8);
+            return frame;
         }
 
         static ushort Crc(byte[] data, int length)

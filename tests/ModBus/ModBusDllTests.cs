@@ -39,9 +39,7 @@ namespace indFace2x.Tests.ModBus
             byte[] frame = link.CihazOkuByte(47018, 2);
             Assert.Equal(new byte[] { 1, 3, 4, 0x41, 0x42, 0x43, 0x44 }, frame.Take(7));
             Assert.Equal(9, frame.Length);
-            byte[] check = (byte[])frame.Clone();
-            ModBusDll.ModBusDll.AddCrc(check);
-            Assert.Equal(frame, check);
+            Assert.Equal(frame, ModBusDll.ModBusDll.RtuFrame(1, frame.Skip(1).Take(frame.Length - 3).ToArray()));
             link.Close();
         }
 
@@ -91,10 +89,7 @@ namespace indFace2x.Tests.ModBus
         [Fact]
         public void RtuFrameOfAKnownRequest()
         {
-            byte[] frame = { 1, 3, 0, 0, 0, 0x0A, 0, 0 };
-            ModBusDll.ModBusDll.AddCrc(frame);
-            Assert.Equal(0xC5, frame[6]);
-            Assert.Equal(0xCD, frame[7]);
+            Assert.Equal(new byte[] { 1, 3, 0, 0, 0, 0x0A, 0xC5, 0xCD }, ModBusDll.ModBusDll.RtuFrame(1, new byte[] { 3, 0, 0, 0, 0x0A }));
         }
     }
 }
