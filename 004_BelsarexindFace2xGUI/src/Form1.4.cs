@@ -345,9 +345,9 @@ namespace Belsarex.indFace2x.GUI
                 if (listIndex > -1)
                 {
                   
-                    // The temp value is used both as a number and as an index into valueArray, so
-                    // it must parse as an integer.
-                    if (Convert.ToInt32(_device.ParameterList[listIndex].tempValue) > 5)
+                    // The temp value is used both as a number and as an index into valueArray. It
+                    // is blank after New or clear, and a blank value is not checked.
+                    if (_device.ParameterList[listIndex].tempValue != "" && Convert.ToInt32(_device.ParameterList[listIndex].tempValue) > 5)
                     {
                         _listMessage = _listMessage + _device.ParameterList[listIndex].TagName + " = " + _device.ParameterList[listIndex].valueArray[Convert.ToInt32(_device.ParameterList[listIndex].tempValue)].Language + "\r\n";
                         n++;

@@ -33,6 +33,11 @@ namespace Belsarex.indFace2x.GUI
                 if (a3.capacity1Index    > -1)  cmbCapacity1.Text     = cmbCapacity1.Items[ a3.capacity1Index].ToString();
                 if (a3.capacity2Index    > -1)  cmbCapacity2.Text     = cmbCapacity2.Items[ a3.capacity2Index].ToString();
                 if (a3.capacity3Index    > -1)  cmbCapacity3.Text     = cmbCapacity3.Items[ a3.capacity3Index].ToString();
+                // The increment lists follow the capacities. A capacity set back to an item that
+                // was selected before raises no TextChanged under Mono, so they are built here.
+                incrementCalculate(cmbCapacity1, cmbIncrement1);
+                incrementCalculate(cmbCapacity2, cmbIncrement2);
+                incrementCalculate(cmbCapacity3, cmbIncrement3);
                 if (a3.increment1Index   > -1)  cmbIncrement1.Text    = cmbIncrement1.Items[ a3.increment1Index].ToString();
                 if (a3.increment2Index   > -1)  cmbIncrement2.Text    = cmbIncrement2.Items[ a3.increment2Index].ToString();
                 if (a3.increment3Index   > -1)  cmbIncrement3.Text    = cmbIncrement3.Items[ a3.increment3Index].ToString();

@@ -11,7 +11,7 @@ namespace indFace2x.Tests.Gui
     /// </summary>
     public class CalibrationJobTests
     {
-        static void Choose(MainWindow window, string combo, string text)
+        internal static void Choose(MainWindow window, string combo, string text)
         {
             ComboBox box = window.Get<ComboBox>(combo);
             int index = box.FindStringExact(text);

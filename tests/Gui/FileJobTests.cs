@@ -59,7 +59,15 @@ namespace indFace2x.Tests.Gui
             using (var window = new MainWindow())
             {
                 window.Connect();
-                window.Click("btnReadParameters");
+                window.Click("btnReadScaleBuild");
+                CalibrationJobTests.Choose(window, "cmbOperationMode", "Single range");
+                CalibrationJobTests.Choose(window, "cmbApproved", "Not approved");
+                CalibrationJobTests.Choose(window, "cmbCalibrationUnit", "kg");
+                CalibrationJobTests.Choose(window, "cmbCapacity1", "3000");
+                CalibrationJobTests.Choose(window, "cmbIncrement1", "1");
+                window.Click("btnWriteScaleBuild");
+                window.Menu("menuReadFromInstrument");
+                Assert.Equal("3000", window.Get<ComboBox>("cmbCapacity1").Text);
                 window.Edit("dgParameters", "[111]", "4");
                 window.Get<TextBox>("txtHeader1").Text = "SAVED";
                 string file = Temp(".stn");
@@ -78,8 +86,34 @@ namespace indFace2x.Tests.Gui
                 var open = MainWindow.Answer("Open", MainWindow.FileName(file));
                 window.Click("btnOpen");
                 open();
+                Assert.Equal("3000", window.Get<ComboBox>("cmbCapacity1").Text);
+                Assert.Equal("1", window.Get<ComboBox>("cmbIncrement1").Text);
                 Assert.Equal("4", window.Cell("dgParameters", "[111]"));
                 Assert.Equal("SAVED", window.Get<TextBox>("txtHeader1").Text);
+            }
+        }
+
+        [Fact]
+        public void WriteAfterNewAndOpenLandsOnTheIndicator()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Connect();
+                window.Click("btnReadParameters");
+                window.Edit("dgParameters", "[111]", "4");
+                string file = Temp(".stn");
+                var save = MainWindow.Answer("Save", MainWindow.FileName(file));
+                window.Click("btnSave");
+                save();
+                window.Click("btnNew");
+                var open = MainWindow.Answer("Open", MainWindow.FileName(file));
+                window.Click("btnOpen");
+                open();
+                window.Menu("menuWriteToInstrument");
+                Assert.Equal(4, window.Block(47061, 1)[0]);
+                window.Click("btnClearParameters");
+                window.Click("btnWriteParameters");
+                Assert.Equal(4, window.Block(47061, 1)[0]);
             }
         }
 
@@ -120,6 +154,7 @@ namespace indFace2x.Tests.Gui
                 window.Edit("dgParameters", "[111]", "1");
                 window.Click("btnWriteParameters");
                 Assert.Equal(1, window.Block(47061, 1)[0]);
+                window.Click("btnNew");
                 var open = MainWindow.Answer("Open", MainWindow.FileName(file));
                 window.Menu("menuRecoverFromInstrument");
                 open();
