@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace indFace2x.Tests
@@ -13,7 +14,13 @@ namespace indFace2x.Tests
     public sealed class IndicatorFixture : IDisposable
     {
         readonly Process process;
+        readonly StringBuilder output = new StringBuilder();
         public int Port { get; }
+
+        /// <summary>
+        /// What the stand-in has printed so far.
+        /// </summary>
+        public string Output { get { lock (output) return output.ToString(); } }
 
         public IndicatorFixture() : this("") { }
 
@@ -29,6 +36,7 @@ namespace indFace2x.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
+            process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
             process.BeginOutputReadLine();
             for (int i = 0; i < 100; i++)
             {

@@ -439,8 +439,8 @@ namespace Belsarex.indFace2x.GUI
             Application.DoEvents();
             ToolsGUI.ReadDevice(dgIO, _device, modBusDll1, "IO", pBar);
             FillGridDefaultValues(dgIO, 1);
-            // Row 11 of the IO grid is shown with three decimals and a comma as the decimal
-            // separator.
+            // Row 11 of the IO grid ([O63]) is shown with one decimal (decimal point code 3) and a
+            // comma as the decimal separator.
             dgIO[2, 11].Value = ToolsGUI.weightFormat(Convert.ToDouble(dgIO[2, 11].Value), 3).ToString().Replace(".", ",");
 
             // During a restore from backup the progress bar stays visible for the steps that

@@ -187,7 +187,7 @@ namespace Belsarex.indFace2x.GUI
 					}
 					break;
 				case "exit":
-					Application.Exit();
+					Close();
 					break;
 				case "createanewbackup":
 					pBar.Visible = true;

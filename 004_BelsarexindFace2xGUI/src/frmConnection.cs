@@ -26,7 +26,7 @@ namespace Belsarex.indFace2x.GUI
             rBtnEthernet = new RadioButton { Name = "rBtnEthernet", Text = "Ethernet", Location = new System.Drawing.Point(200, 12), AutoSize = true };
             cmbPortName = new ComboBox { Name = "cmbPortName", Location = new System.Drawing.Point(100, 40), Width = 90 };
             cmbPortName.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
-            cmbBaudRate = new ComboBox { Name = "cmbBaudRate", Location = new System.Drawing.Point(100, 70), Width = 90 };
+            cmbBaudRate = new ComboBox { Name = "cmbBaudRate", Location = new System.Drawing.Point(100, 70), Width = 90, DropDownStyle = ComboBoxStyle.DropDownList };
             cmbBaudRate.Items.AddRange(new object[] { "4800", "9600", "19200", "38400", "57600", "115200" });
             numAddress = new NumericUpDown { Name = "numAddress", Location = new System.Drawing.Point(100, 100), Width = 90, Minimum = 1, Maximum = 247 };
             cmbSettings = new ComboBox { Name = "cmbSettings", Location = new System.Drawing.Point(100, 130), Width = 90 };

@@ -34,6 +34,7 @@ namespace Indicator
                     case "--multi": multi = true; break;
                     case "--jumper": jumper = true; break;
                     case "--gross": raw = int.Parse(args[++i]); break;
+                    case "--inputs": blocks[40041] = new byte[] { 0, 0, 0, byte.Parse(args[++i]) }; break;
                     case "--decimals": decimals = int.Parse(args[++i]); break;
                     case "--hw": hardware = int.Parse(args[++i]); break;
                     case "--fw":

@@ -88,17 +88,19 @@ namespace indFace2x.Tests.Gui
                 window.Click("btnClear");
                 MainWindow.Until(() => window.Display == "15.000");
                 Assert.False(window.Get<Label>("lblNet").Visible);
+                window.Click("btnPrint");
+                MainWindow.Until(() => window.Indicator.Output.Contains("print:"));
+                Assert.Contains("print: gross 15000 tare 0", window.Indicator.Output);
                 window.Click("btnZero");
                 MainWindow.Until(() => window.Display == "0.000");
                 Assert.Equal("0.000", window.Display);
-                window.Click("btnPrint");
             }
         }
 
         [Fact]
         public void StatusPageShowsTheIndicatorsValues()
         {
-            using (var window = new MainWindow("BX25", "--gross 2500 --fw 3.7"))
+            using (var window = new MainWindow("BX25", "--gross 2500 --fw 3.7 --inputs 5"))
             {
                 window.Connect();
                 window.Click("btnTare");
@@ -111,7 +113,10 @@ namespace indFace2x.Tests.Gui
                 Assert.Equal(GlobalVariable.Message[199], window.Get<Label>("lblCenterOfZeroValue").Text);
                 Assert.Equal("3.07", window.Get<Label>("lblFirmwareVersionValue").Text);
                 Assert.Equal("01/15/26", window.Get<Label>("lblFirmwareDateValue").Text);
-                Assert.NotNull(window.Get<PictureBox>("picInput1").Image);
+                System.Func<string, System.Drawing.Color> shown = box => ((System.Drawing.Bitmap)window.Get<PictureBox>(box).Image).GetPixel(8, 8);
+                Assert.Equal(shown("picInput1"), shown("picInput3"));
+                Assert.Equal(shown("picInput2"), shown("picInput4"));
+                Assert.NotEqual(shown("picInput1"), shown("picInput2"));
                 Assert.Equal("0.00", window.Get<Label>("lblSetpoint1Value").Text);
             }
         }

@@ -185,7 +185,7 @@ namespace indFace2x.Tests.Gui
             using (var window = new MainWindow())
             {
                 var answer = MainWindow.Answer("No");
-                window.Form.Close();
+                window.Menu("menuExit");
                 Assert.Equal(GlobalVariable.Message[202], answer());
                 Assert.True(window.Form.Visible);
             }

@@ -54,11 +54,17 @@ namespace indFace2x.Tests.Gui
                 window.Click("btnReadIO");
                 Assert.Equal("0,0", window.Get<DataGridView>("dgIO")[2, 11].Value);
                 window.Edit("dgIO", "[I11]", "Tare");
+                window.Edit("dgIO", "[O63]", "3");
                 window.Click("btnWriteIO");
                 window.Click("btnClearIO");
                 Assert.Equal("", window.Cell("dgIO", "[I11]"));
                 window.Click("btnReadIO");
                 Assert.Equal("Tare", window.Cell("dgIO", "[I11]"));
+                Assert.Equal("3,0", window.Cell("dgIO", "[O63]"));
+                window.Edit("dgIO", "[O63]", "2,5");
+                window.Click("btnWriteIO");
+                window.Click("btnReadIO");
+                Assert.Equal("2,5", window.Cell("dgIO", "[O63]"));
                 window.Click("btnDefaultIO");
                 Assert.Equal("None", window.Cell("dgIO", "[I11]"));
             }
