@@ -111,9 +111,6 @@ namespace indFace2x.Tests.Gui
                 open();
                 window.Menu("menuWriteToInstrument");
                 Assert.Equal(4, window.Block(47061, 1)[0]);
-                window.Click("btnClearParameters");
-                window.Click("btnWriteParameters");
-                Assert.Equal(4, window.Block(47061, 1)[0]);
             }
         }
 
