@@ -386,6 +386,11 @@ namespace Belsarex.indFace2x.GUI
                     cmbCapacity1.Text = readCalibration("Capacity1", cihazCevapByte);
                     cmbCapacity2.Text = readCalibration("Capacity2", cihazCevapByte);
                     cmbCapacity3.Text = readCalibration("Capacity3", cihazCevapByte);
+                    // The increment lists follow the capacities. A capacity set back to an item that
+                    // was selected before raises no TextChanged under Mono, so they are built here.
+                    incrementCalculate(cmbCapacity1, cmbIncrement1);
+                    incrementCalculate(cmbCapacity2, cmbIncrement2);
+                    incrementCalculate(cmbCapacity3, cmbIncrement3);
 
                     Application.DoEvents();
                     cmbIncrement1.Text = readCalibration("Increment1", cihazCevapByte);

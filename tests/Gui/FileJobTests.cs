@@ -66,6 +66,7 @@ namespace indFace2x.Tests.Gui
                 CalibrationJobTests.Choose(window, "cmbCapacity1", "3000");
                 CalibrationJobTests.Choose(window, "cmbIncrement1", "1");
                 window.Click("btnWriteScaleBuild");
+                window.Click("btnNew");
                 window.Menu("menuReadFromInstrument");
                 Assert.Equal("3000", window.Get<ComboBox>("cmbCapacity1").Text);
                 window.Edit("dgParameters", "[111]", "4");
