@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
+using Belsarex.indFace2x.Core;
 
 namespace Belsarex.indface2x.Devices
 {
@@ -68,8 +69,8 @@ namespace Belsarex.indface2x.Devices
                     Parameter par = new Parameter(child["Name"].InnerText, child["TagName"].InnerText, Convert.ToInt32(child["DeviceAdd"].InnerText),
                                 child["Description"].InnerText, child["DefaultDeviceValue"].InnerText, child.Attributes["ParNo"].InnerText, true,
                                 Convert.ToInt32(child["FirstByte"].InnerText), Convert.ToInt32(child["LastByte"].InnerText),
-                                Convert.ToInt32(child["WordSize"].InnerText), child["ReadFormat"].InnerText, Convert.ToDouble(child["MaxValue"].InnerText),
-                                Convert.ToDouble(child["MinValue"].InnerText));
+                                Convert.ToInt32(child["WordSize"].InnerText), child["ReadFormat"].InnerText, Convert.ToDouble(Tools.changeWithDecimalSeperator(child["MaxValue"].InnerText)),
+                                Convert.ToDouble(Tools.changeWithDecimalSeperator(child["MinValue"].InnerText)));
 
                     //Parameter için valueleri ayarlıyoruz
                     XmlNodeList childsNodeValue = xdoc.DocumentElement.SelectNodes(xmlTagName + "[@ParNo='" + child.Attributes["ParNo"].InnerText + "']/ValueArray");

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Belsarex.indface2x.Devices;
 using Xunit;
 
@@ -66,6 +68,21 @@ namespace indFace2x.Tests.Devices
             foreach (string format in new[] { "Byte", "SPByte", "ByteTekNokta", "ByteDecimal", "Char", "Date", "Time", "Ip", "Mac", "Bit" })
                 Assert.Contains(list, p => p.ReadFormat == format);
             Assert.All(list.Where(p => p.ReadFormat == "Bit"), p => Assert.InRange(p.LastByte, 1, 8));
+        }
+
+        [Fact]
+        public void DecimalLimitsReadTheSameUnderAPointCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(9999.9, Tag(Load("BX25").IOList, "[O63]").MaxValue);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
