@@ -225,9 +225,9 @@ namespace Belsarex.indFace2x.GUI
                     preLoad += Convert.ToDouble(DeviceTools.loadCellOutputForWrite(control.Text));
             }
             // Total capacity is quantity × capacity of one cell, converted from the wizard unit to
-            // the display unit. Example: 4 × 500 = 2000 before conversion. Both texts must be
-            // integers, or Convert.ToInt64 throws.
-            txtTotalLoadcellCapacity.Text = Tools.unitConverter(Convert.ToInt64(cmbLoadcellQty.Text) * Convert.ToInt64(txtWizardCapacity.Text), cmbWizardUnit.SelectedIndex, cmbCalibrationUnit.Items.IndexOf(lblTotalLoadcellCapacityUnit.Text));
+            // the display unit. Example: 4 × 500 = 2000 before conversion. The capacity of one cell
+            // may have decimals, written with '.' or ','.
+            txtTotalLoadcellCapacity.Text = Tools.unitConverter(Convert.ToInt64(cmbLoadcellQty.Text) * Convert.ToDouble(Tools.changeWithDecimalSeperator(txtWizardCapacity.Text)), cmbWizardUnit.SelectedIndex, cmbCalibrationUnit.Items.IndexOf(lblTotalLoadcellCapacityUnit.Text));
             // The average output is the summed outputs divided by the number of load cells.
             txtAverageLoadcellOutput.Text = DeviceTools.loadCellOutput((preLoad / Convert.ToDouble(cmbLoadcellQty.Text)).ToString());
             pnlECalWizard.Visible = false;

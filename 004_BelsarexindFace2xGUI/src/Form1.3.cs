@@ -407,13 +407,14 @@ namespace Belsarex.indFace2x.GUI
                 int loop = 0;
 
                 // Waits up to five times 200 ms for byte 9 of the status reply at 47043 to equal 4
-                // before the next frame. An empty reply ends the whole write at once.
+                // before the next frame. An empty reply, or one too short to hold byte 9, ends the
+                // whole write at once.
                 do
                 {
                     Thread.Sleep(200);
 
                     returnValue = modBusDll1.CihazOkuByte(47043, 4);
-                    if (returnValue == null || returnValue.Length == 0 ) return;
+                    if (returnValue == null || returnValue.Length < 10) return;
 
                     loop++;
                 } while (loop < 5 && returnValue[9] != 4);
@@ -939,9 +940,9 @@ namespace Belsarex.indFace2x.GUI
                     // Offers half the capacity as the default test weight. Dots become commas so
                     // that the parse below sees one decimal separator.
                     string spanWeight = Microsoft.VisualBasic.Interaction.InputBox(GlobalVariable.Message[83], GlobalVariable.Message[84], spanKapasiteYarisi(), -1, -1).Replace(".", ",");
-                    // An empty answer, including Cancel, ends here with the display timer already
-                    // running again.
-                    if (spanWeight == "") return;
+                    // An empty answer, including Cancel, or one that is not a weight of 0 or more,
+                    // ends here with the display timer already running again.
+                    if (spanWeight == "" || !double.TryParse(Tools.changeWithDecimalSeperator(spanWeight), out double testWeight) || testWeight < 0) return;
 
                     GlobalVariable.displayTimerStep = 0;
                     timerDisplay.Stop();

@@ -31,7 +31,7 @@ namespace Belsarex.indFace2x.GUI
             // Capacity is scaled by getCoefficient and truncated to an int. With decimalPoint 3
             // the coefficient is 10, so "12.5" becomes 125. With decimalPoint 2 or less it stays
             // 12.
-            var data = Convert.ToInt32(getCoefficient() * Convert.ToDouble(txtTotalLoadcellCapacity.Text.Replace(".", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator).Replace(".", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)));
+            var data = Convert.ToInt32(getCoefficient() * Convert.ToDouble(Tools.changeWithDecimalSeperator(txtTotalLoadcellCapacity.Text)));
             var dataBytes = BitConverter.GetBytes(data);
 
             // Dots and commas are removed before the value goes through Tools.karakterEkle with
@@ -41,7 +41,7 @@ namespace Belsarex.indFace2x.GUI
             var data1Bytes = BitConverter.GetBytes(data1);
 
             // Preload uses the same scaling as capacity, so both follow the current decimalPoint.
-            var data2 = Convert.ToInt32(getCoefficient() * Convert.ToDouble(txtPreloadInECal.Text.Replace(".", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator).Replace(".", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)));
+            var data2 = Convert.ToInt32(getCoefficient() * Convert.ToDouble(Tools.changeWithDecimalSeperator(txtPreloadInECal.Text)));
             var data2Bytes = BitConverter.GetBytes(data2);
 
             // An empty quantity field is written back as "0" so Convert.ToByte does not throw.
@@ -614,12 +614,12 @@ namespace Belsarex.indFace2x.GUI
                             isTimeout = true;
                             break;
                         }
-                        if (response.Length > 9)
+                        // A reply too short to hold byte 9 ends the read like a missing one.
+                        if (response.Length < 10)
                         {
+                            isTimeout = true;
                             break;
                         }
-                        // The loop also leaves after one poll whose reply is longer than 9 bytes,
-                        // whatever byte 9 holds.
                         k++;
                     } while (k < 5 && response[9] != 0x04);
 
@@ -651,7 +651,8 @@ namespace Belsarex.indFace2x.GUI
                     else
                         counter++;
 
-                    // Reading stops after epl.quantity blocks or on the first empty or null reply.
+                    // Reading stops after epl.quantity blocks or on the first empty, short or null
+                    // reply.
                     if (GlobalVariable.EplMemory.quantity > counter && !isTimeout)
                     {
                         if (!GlobalVariable.comeFromBackup) pBar.Value = counter;
@@ -754,9 +755,9 @@ namespace Belsarex.indFace2x.GUI
                 do
                 {
                     response = modBusDll1.CihazOkuByte(47043, 4);
-                    // A null or empty status reply abandons the write. The final 47004 command is
-                    // then not sent.
-                    if (response == null || response.Length == 0)
+                    // A null status reply, or one too short to hold byte 9, abandons the write.
+                    // The final 47004 command is then not sent.
+                    if (response == null || response.Length < 10)
                     {
                         if (!GlobalVariable.comeFromBackup) pBar.Visible = false;
                         return;

@@ -43,8 +43,8 @@ namespace Belsarex.indFace2x.GUI
             //Title 
             cihazCevapByte = modBusDll1.CihazOkuByte(47018, 20);
             // Only this first read aborts the whole method on an empty reply. Later reads that
-            // fail just leave their boxes as they are, and the progress bar stays visible.
-            if (cihazCevapByte == null || cihazCevapByte.Length == 0) return;
+            // fail just leave their boxes as they are.
+            if (cihazCevapByte == null || cihazCevapByte.Length == 0) { if (!GlobalVariable.comeFromBackup) pBar.Visible = false; return; }
             if (cihazCevapByte != null && cihazCevapByte.Length > 5)
                 if (cihazCevapByte[0] == GlobalVariable.address && cihazCevapByte[1] == 3)
                 {
@@ -513,7 +513,9 @@ namespace Belsarex.indFace2x.GUI
             {
                 if (cmb.Text == "") return true;
             }
-            return false;
+            // Mode, approval and unit are written as list indexes, so a value the device reported
+            // with no label in the list (shown as a space or a number) counts as blank.
+            return new[] { cmbOperationMode, cmbApproved, cmbCalibrationUnit }.Any(c => c.Items.IndexOf(c.Text) < 0);
         }
 
         private void capacityIncrementControl()

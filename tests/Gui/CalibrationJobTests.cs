@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Belsarex.indface2x.Devices;
 using Xunit;
@@ -58,6 +60,16 @@ namespace indFace2x.Tests.Gui
                 Choose(window, "cmbCapacity1", "");
                 window.Click("btnWriteScaleBuild");
                 Assert.Equal(GlobalVariable.Message[217], window.Get<StatusStrip>("statusStrip1").Items["stripLblDescription"].Text);
+                var link = new ModBusDll.ModBusDll { BaglantıTipi = ModBusDll.Baglantı.Ethernet, Ip_No = "127.0.0.1", Ip_Port = window.Indicator.Port, CihazAdresi = 1 };
+                link.Open();
+                link.CihazYaz(47055, 2, new byte[] { 7, 0, 0, 0 });
+                link.Close();
+                window.Click("btnReadScaleBuild");
+                Choose(window, "cmbCapacity1", "3000");
+                Choose(window, "cmbIncrement1", "1");
+                window.Click("btnWriteScaleBuild");
+                Assert.Equal(GlobalVariable.Message[217], window.Status);
+                Assert.Equal(7, window.Block(47055, 1)[0]);
             }
         }
 
@@ -74,6 +86,13 @@ namespace indFace2x.Tests.Gui
                 MainWindow.Until(() => window.Display == "0.00");
                 Assert.Equal("0.00", window.Display);
                 window.Click("rBtnSpanAdjustment");
+                foreach (string wrong in new[] { "abc", "-5" })
+                {
+                    var refused = MainWindow.Answer("OK", MainWindow.Type(wrong));
+                    window.Click("btnStartCalibrationWithTestWeight");
+                    refused();
+                    Assert.True(window.Get<System.Windows.Forms.Timer>("timerDisplay").Enabled);
+                }
                 var weight = MainWindow.Answer("OK", MainWindow.Type("150"));
                 window.Click("btnStartCalibrationWithTestWeight");
                 Assert.Equal(GlobalVariable.Message[84], weight());
@@ -104,6 +123,20 @@ namespace indFace2x.Tests.Gui
                 Assert.Equal(GlobalVariable.Message[77], confirm());
                 MainWindow.Until(() => window.Display == "0.00");
                 Assert.Equal("0.00", window.Display);
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                try
+                {
+                    window.Get<TextBox>("txtTotalLoadcellCapacity").Text = "2,5";
+                    window.Get<TextBox>("txtPreloadInECal").Text = "0,5";
+                    window.Click("btnWriteECal");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.Equal(new byte[] { 0, 0, 0, 250 }, window.Block(47056, 2));
+                Assert.Equal(new byte[] { 0, 0, 0, 50 }, window.Block(47058, 2));
             }
         }
 
@@ -126,6 +159,10 @@ namespace indFace2x.Tests.Gui
                 Assert.Equal("2000", window.Get<TextBox>("txtTotalLoadcellCapacity").Text);
                 Assert.Equal("2.0002", window.Get<MaskedTextBox>("txtAverageLoadcellOutput").Text);
                 Assert.False(window.Get<Panel>("pnlECalWizard").Visible);
+                window.Click("btnECalWizard");
+                window.Get<TextBox>("txtWizardCapacity").Text = "500,5";
+                window.Click("btnWizardCalculate");
+                Assert.Equal("2002", window.Get<TextBox>("txtTotalLoadcellCapacity").Text);
             }
         }
 
