@@ -16,7 +16,10 @@ namespace Belsarex.indFace2x.GUI
         /// </summary>
         private void printParametersToExcel() 
         {
-            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excel;
+            // Without Excel on the machine the constructor throws; the null check below reports it.
+            try { excel = new Microsoft.Office.Interop.Excel.Application(); }
+            catch { excel = null; }
             if (excel == null)
             {
                 Console.WriteLine(GlobalVariable.Message[92]);

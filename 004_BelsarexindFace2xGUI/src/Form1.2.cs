@@ -52,9 +52,10 @@ namespace Belsarex.indFace2x.GUI
         {
             OpenFileDialog dlgOpenFile = new OpenFileDialog();
             dlgOpenFile.FileName = GlobalVariable.pathExe + "\\setting.stn";
+            FileStream createFileStr = null;
             try
             {
-                FileStream createFileStr = new FileStream(dlgOpenFile.FileName, FileMode.OpenOrCreate);
+                createFileStr = new FileStream(dlgOpenFile.FileName, FileMode.OpenOrCreate);
                 BinaryFormatter desBinaryIformat = new BinaryFormatter();
                 Setting courseData = ((Setting)(desBinaryIformat.Deserialize(createFileStr)));
                 if (courseData.LanguageXMLName != "" && courseData.LanguageXMLName != null) GlobalVariable.xmlName = courseData.LanguageXMLName;
@@ -70,6 +71,7 @@ namespace Belsarex.indFace2x.GUI
             }
             catch
             {
+                if (createFileStr != null) createFileStr.Close();
                 GlobalVariable.xmlName = "English.xml";
             }
         }

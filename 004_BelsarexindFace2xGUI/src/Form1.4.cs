@@ -88,7 +88,7 @@ namespace Belsarex.indFace2x.GUI
                     // assignment below overwrites it with the plain text.
                     if (p.TagName == "[255]")
                         p.tempValue = cmbParameterValues.Text.karakterEkle(17, false, '\x00');
-                    else if(p.TagName.Substring(0,3)=="[SP")
+                    else if(p.TagName.Substring(0,3)=="[SP" || p.ReadFormat == "ByteDecimal")
                         cmbParameterValues.Text = DeviceTools.viewAccordingToDecimalPoint(cmbParameterValues.Text);
                     // The comma is dropped before storing, so "12,3" is kept as "123" in the temp
                     // value.

@@ -326,7 +326,7 @@ namespace Belsarex.indFace2x.GUI
                             GlobalVariable.agrDegeri = weights(3, GlobalVariable.timerCihazCevapByte);
                             GlobalVariable.displayTimerStep = 8;
                         }
-                        else GlobalVariable.displayTimerStep = 1;
+                        else GlobalVariable.displayTimerStep = 0;
                         break;
                     case 8:
                         //status byte (min 7 byte)
@@ -578,11 +578,11 @@ namespace Belsarex.indFace2x.GUI
                 cevap[i] = bytes[i - 2];
             }
             bytes = System.Text.Encoding.ASCII.GetBytes(txtHeader4.Text);
-            // Header 4 starts at byte 24, so 16 characters fit here. The rest goes to 47020.
-            for (int i = 24; i < 24 + bytes.Length; i++)
+            // Header 4 starts at byte 23, so 17 characters fit here. The rest goes to 47020.
+            for (int i = 23; i < 23 + bytes.Length; i++)
             {
                 if (i < 40)
-                    cevap[i] = bytes[i - 24];
+                    cevap[i] = bytes[i - 23];
                 else
                     break;
             }
@@ -591,16 +591,13 @@ namespace Belsarex.indFace2x.GUI
             if (!GlobalVariable.comeFromBackup) pBar.Value = 4;
 
             cevap = new byte[8];
-            // Meant to carry the tail of header 4 past byte 16. The loop runs 20 - Length times,
-            // so for 18 bytes it copies bytes 17 and 18.
-            if (bytes.Length > 17)
+            // Carries the tail of header 4, its characters from the 18th on. A shorter header
+            // clears the tail, as 47022 does for footnote 2.
+            for (int i = 0; i < bytes.Length - 17; i++)
             {
-                for (int i = 0; i < 20 - bytes.Length; i++)
-                {
-                    cevap[i] = bytes[17 + i];
-                }
-                retVal = modBusDll1.CihazYaz(47020, 4, cevap);
+                cevap[i] = bytes[17 + i];
             }
+            retVal = modBusDll1.CihazYaz(47020, 4, cevap);
             cevap = new byte[40];
             bytes = System.Text.Encoding.ASCII.GetBytes(txtFootnote1.Text);
             for (int i = 0; i < bytes.Length; i++)

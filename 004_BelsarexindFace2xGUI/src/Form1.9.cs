@@ -9,7 +9,9 @@ namespace Belsarex.indFace2x.GUI
     {
         private void writeToExcelMemory()
         {
-            var excel = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excel;
+            try { excel = new Microsoft.Office.Interop.Excel.Application(); }
+            catch { excel = null; }
             if (excel == null)
             {
                 Console.WriteLine(GlobalVariable.Message[92]);

@@ -181,9 +181,8 @@ namespace Belsarex.indFace2x.GUI
 
         /// <summary>
         /// Only checks top-level items and one level of drop-down items. If several items match,
-        /// the last one found wins. The empty catch skips a drop-down that holds entries that are
-        /// not ToolStripMenuItem, such as separators; that cast throws, and the rest of that
-        /// drop-down is skipped.
+        /// the last one found wins. Entries that are not ToolStripMenuItem, such as separators,
+        /// are passed over.
         /// </summary>
         public static ToolStripMenuItem FindMenuStripControl(string controlId, MenuStrip container)
         {
@@ -195,7 +194,7 @@ namespace Belsarex.indFace2x.GUI
 
                 try
                 {
-                    foreach (ToolStripMenuItem subToolStrip in item.DropDownItems)
+                    foreach (ToolStripMenuItem subToolStrip in item.DropDownItems.OfType<ToolStripMenuItem>())
                     {
                         if (subToolStrip.Name == controlId)
                             foundTool = subToolStrip;
@@ -212,8 +211,8 @@ namespace Belsarex.indFace2x.GUI
         /// <summary>
         /// Reads every grid row's register block from the device, then decodes each row's value
         /// into currentValue and tempValue. Rows that share an address reuse the block read first,
-        /// so each address is read only once. Returns false on a missing reply, an exception reply
-        /// (function byte 131), or any thrown error. On success the collected blocks replace the
+        /// so each address is read only once. Returns false on a missing, short or exception reply
+        /// (function byte 131), a reply from another slave, or any thrown error. On success the collected blocks replace the
         /// list chosen by WhichParameter.
         /// </summary>
         public static Boolean ReadDevice(DataGridView dg, FillGlobalParameter device, ModBusDll.ModBusDll modBusDll1, string WhichParameter, ToolStripProgressBar bar)
@@ -279,7 +278,9 @@ namespace Belsarex.indFace2x.GUI
                             workingDeviceValue.Address = myParameter.DeviceAdd;
                             workingDeviceValue.WordSize = myParameter.WordSize;
                             deviceData = modBusDll1.CihazOkuByte(myParameter.DeviceAdd, myParameter.WordSize);
-                            if ((deviceData == null) || (deviceData[1] == 131))
+                            // No reply, an exception reply (function byte 131), a short one or
+                            // one from another slave ends the read.
+                            if ((deviceData == null) || (deviceData.Length < 3) || (deviceData[0] != GlobalVariable.address) || (deviceData[1] != 3))
                             { return false; }
 
                             // The reply is laid out as slave address, function 3, byte count,
@@ -296,9 +297,6 @@ namespace Belsarex.indFace2x.GUI
                                     deviceParameterList.Add(workingDeviceValue);
                                 }
                             }
-                            // If the reply was too short or not for this slave, nothing is added,
-                            // and index then points at the previously added block (or -1 if the
-                            // list is empty).
                             index = deviceParameterList.Count - 1;
 
                         }
@@ -527,9 +525,8 @@ namespace Belsarex.indFace2x.GUI
                             if (data == "")
                             {
                                 // An empty date defaults to today. Each part is then parsed as
-                                // hex, so the decimal digits turn into BCD. The year is the
-                                // four-digit value, which does not fit in a byte and fails to
-                                // parse.
+                                // hex, so the decimal digits turn into BCD. karakterEkle keeps
+                                // the last two digits of the year.
                                 data = Tools.karakterEkle(DateTime.Today.Day.ToString(),2,true,'0') + "." + Tools.karakterEkle(DateTime.Today.Month.ToString(), 2, true, '0') + "." + Tools.karakterEkle(DateTime.Today.Year.ToString(), 2, true, '0');
                                 SelectedParameter.tempValue = data;
                                 SelectedParameter.currentValue = data;
@@ -607,11 +604,11 @@ namespace Belsarex.indFace2x.GUI
                         case "ByteDecimal":
                             if (data == "")
                             data = "0";
-                            string tempNumberValue = data.Replace(".", ",");
+                            string tempNumberValue = Tools.changeWithDecimalSeperator(data);
                             // The display scaling is undone with decimalPoint-2 as the power of
-                            // ten, and the result is truncated rather than rounded. High
-                            // resolution is not taken into account here.
-                            var value = Math.Truncate(double.Parse(tempNumberValue) * Math.Pow(10, GlobalVariable.decimalPoint - 2));
+                            // ten, one more in high resolution as weightFormat shows it, and the
+                            // result is rounded to the nearest unit.
+                            var value = Math.Round(double.Parse(tempNumberValue) * Math.Pow(10, GlobalVariable.decimalPoint - 2 + (GlobalVariable.highResolution ? 1 : 0)));
                             by = BitConverter.GetBytes((int)value);
 
                             for (int h = SelectedParameter.FirstByte - 1; h < SelectedParameter.LastByte; h++)

@@ -27,11 +27,17 @@ namespace indFace2x.Tests.Gui
                 window.Click("rBtnLabel");
                 window.Get<TextBox>("txtHeader1").Text = "WEIGHING LTD";
                 window.Get<TextBox>("txtFootnote2").Text = "THANK YOU";
+                window.Get<TextBox>("txtHeader4").Text = "ABCDEFGHIJKLMNOPQRST";
                 window.Click("btnWriteHeader");
                 window.Get<TextBox>("txtHeader1").Text = "";
                 window.Get<TextBox>("txtFootnote2").Text = "";
                 window.Click("btnReadHeader");
                 Assert.Equal("WEIGHING LTD", window.Get<TextBox>("txtHeader1").Text.Trim('\0', ' '));
+                Assert.Equal("ABCDEFGHIJKLMNOPQRST", window.Get<TextBox>("txtHeader4").Text);
+                window.Get<TextBox>("txtHeader4").Text = "SHORT";
+                window.Click("btnWriteHeader");
+                window.Click("btnReadHeader");
+                Assert.Equal("SHORT", window.Get<TextBox>("txtHeader4").Text.TrimEnd('\0'));
                 Assert.Equal("THANK YOU", window.Get<TextBox>("txtFootnote2").Text.Trim('\0', ' '));
                 window.Click("rBtnEplPrinter");
                 string template = "N\r\nA50,10,0,3,1,1,N,\"[N]\"\r\nP1\r\n";

@@ -21,6 +21,7 @@ namespace indFace2x.Tests.Gui
                 window.Edit("dgParameters", "[117]", "12");
                 window.Edit("dgParameters", "[116]", "2.5");
                 window.Edit("dgParameters", "[255]", "SCALE 7");
+                window.Edit("dgParameters", "[318]", "1,5");
                 window.Click("btnWriteParameters");
                 window.Click("btnClearParameters");
                 Assert.Equal("", window.Cell("dgParameters", "[111]"));
@@ -29,6 +30,7 @@ namespace indFace2x.Tests.Gui
                 Assert.Equal("12", window.Cell("dgParameters", "[117]"));
                 Assert.Equal("2,5", window.Cell("dgParameters", "[116]"));
                 Assert.StartsWith("SCALE 7", window.Cell("dgParameters", "[255]"));
+                Assert.Equal("1.50", window.Cell("dgParameters", "[318]"));
                 window.Click("btnDefaultParameters");
                 Assert.Equal("3", window.Cell("dgParameters", "[111]"));
                 Assert.Equal("1,0", window.Cell("dgParameters", "[116]"));

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Belsarex.indface2x.Devices;
 using Belsarex.indFace2x.GUI;
@@ -56,6 +59,8 @@ namespace indFace2x.Tests.Gui
                     Assert.True(ToolsGUI.ReadDevice(Grid(), device, link, "setpoint", null));
                     Assert.Equal(new[] { "23:59:58", "513", "70000", "12,3", "AB\0\0", "31.12.26", "10.1.2.3", "1", "1.50" }, Array.ConvertAll(rows, p => p.currentValue));
                     Assert.Single(device.SetpointDeviceValuesList);
+                    link.CihazAdresi = 2;
+                    Assert.False(ToolsGUI.ReadDevice(Grid(), device, link, "setpoint", null));
                     link.Close();
                     Assert.False(ToolsGUI.ReadDevice(Grid(), device, link, "setpoint", null));
                 }
@@ -64,6 +69,33 @@ namespace indFace2x.Tests.Gui
                     GlobalVariable.decimalPoint = dp;
                     GlobalVariable.comeFromBackup = false;
                 }
+            }
+        }
+
+        [Fact]
+        public void EmptyDateIsTodayAndDecimalWeightsFollowCultureAndHighResolution()
+        {
+            byte dp = GlobalVariable.decimalPoint;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            GlobalVariable.decimalPoint = 4;
+            try
+            {
+                var block = new DeviceValues(40) { Address = 47080, WordSize = 20 };
+                var list = new List<DeviceValues> { block };
+                ToolsGUI.UpdateParameterTemp(null, null, null, list, P("Date", 1, 3, ""));
+                Assert.Equal(new[] { "dd", "MM", "yy" }.Select(f => Convert.ToByte(DateTime.Today.ToString(f), 16)), new ArraySegment<byte>(block.ByteValue, 0, 3));
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                ToolsGUI.UpdateParameterTemp(null, null, null, list, P("ByteDecimal", 4, 7, "1,5"));
+                Assert.Equal(150, BitConverter.ToInt32(block.ByteValue, 3));
+                GlobalVariable.highResolution = true;
+                ToolsGUI.UpdateParameterTemp(null, null, null, list, P("ByteDecimal", 4, 7, "1.5"));
+                Assert.Equal(1500, BitConverter.ToInt32(block.ByteValue, 3));
+            }
+            finally
+            {
+                GlobalVariable.decimalPoint = dp;
+                GlobalVariable.highResolution = false;
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
