@@ -228,8 +228,9 @@ namespace Belsarex.indFace2x.GUI
             // the display unit. Example: 4 × 500 = 2000 before conversion. The capacity of one cell
             // may have decimals, written with '.' or ','.
             txtTotalLoadcellCapacity.Text = Tools.unitConverter(Convert.ToInt64(cmbLoadcellQty.Text) * Convert.ToDouble(Tools.changeWithDecimalSeperator(txtWizardCapacity.Text)), cmbWizardUnit.SelectedIndex, cmbCalibrationUnit.Items.IndexOf(lblTotalLoadcellCapacityUnit.Text));
-            // The average output is the summed outputs divided by the number of load cells.
-            txtAverageLoadcellOutput.Text = DeviceTools.loadCellOutput((preLoad / Convert.ToDouble(cmbLoadcellQty.Text)).ToString());
+            // The average output is the summed outputs divided by the number of load cells. It is
+            // passed with its decimals, since a text without a separator is read as a raw count.
+            txtAverageLoadcellOutput.Text = DeviceTools.loadCellOutput((preLoad / Convert.ToDouble(cmbLoadcellQty.Text)).ToString("0.0000"));
             pnlECalWizard.Visible = false;
         }
 

@@ -161,8 +161,10 @@ namespace indFace2x.Tests.Gui
                 Assert.False(window.Get<Panel>("pnlECalWizard").Visible);
                 window.Click("btnECalWizard");
                 window.Get<TextBox>("txtWizardCapacity").Text = "500,5";
+                for (int i = 0; i < 4; i++) window.Get<TextBox>("txtmV" + (i + 1)).Text = "2";
                 window.Click("btnWizardCalculate");
                 Assert.Equal("2002", window.Get<TextBox>("txtTotalLoadcellCapacity").Text);
+                Assert.Equal("2.0000", window.Get<MaskedTextBox>("txtAverageLoadcellOutput").Text);
             }
         }
 
