@@ -212,8 +212,8 @@ namespace Belsarex.indFace2x.GUI
         /// Reads every grid row's register block from the device, then decodes each row's value
         /// into currentValue and tempValue. Rows that share an address reuse the block read first,
         /// so each address is read only once. Returns false on a missing, short or exception reply
-        /// (function byte 131), a reply from another slave, or any thrown error. On success the collected blocks replace the
-        /// list chosen by WhichParameter.
+        /// (function byte 131), a reply from another slave, or any thrown error. On success the
+        /// collected blocks replace the list chosen by WhichParameter.
         /// </summary>
         public static Boolean ReadDevice(DataGridView dg, FillGlobalParameter device, ModBusDll.ModBusDll modBusDll1, string WhichParameter, ToolStripProgressBar bar)
         {
