@@ -47,8 +47,7 @@ namespace Belsarex.indFace2x.Core
             // Both '.' and ',' are mapped to that separator, so input written either way can be
             // parsed in the current culture. For example, " 3.5 " becomes "3,5" under a culture
             // that uses a comma. A null number throws at Trim.
-            string returnValue= number.Trim().Replace('.', seperator).Replace(',', seperator);
-            return returnValue;
+            return number.Trim().Replace('.', seperator).Replace(',', seperator);
         }
 
         /// <summary> 
