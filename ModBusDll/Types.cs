@@ -1,11 +1,5 @@
-using System.IO.Ports;
-using System.Net.Sockets;
-using System.Windows.Forms;
 namespace ModBusDll
 {
-    #region
-       
-
     public enum Cihaz_Tipi : byte
     {
         BX1 = 0,
@@ -60,8 +54,6 @@ namespace ModBusDll
         Dead_Load = 226 - 55,
         Save_the_coefficients_of_eCal = 23205// 0x5AA5
     }
-
-    #endregion
 
     public delegate void DlgCihazSor(int Adres, int WordAdedi);
 }
