@@ -77,15 +77,15 @@ namespace Belsarex.indface2x.Devices
                     // Sized from the query result, so a parameter with no ValueArray elements gets
                     // an empty array, not null.
                     Values[] parameterValuesArray = new Values[childsNodeValue.Count];
-                    int xa = 0;
+                    int i = 0;
                     foreach (XmlNode childValue in childsNodeValue)
                     {
                         // Each ValueArray holds one choice: its first attribute is the key and its
                         // text the shown value. An element with no attributes throws and drops the
                         // whole parameter.
-                        Values items = new Values(childValue.Attributes[0].InnerText, childValue.InnerText);
-                        parameterValuesArray[xa] = items;
-                        xa++;
+                        Values item = new Values(childValue.Attributes[0].InnerText, childValue.InnerText);
+                        parameterValuesArray[i] = item;
+                        i++;
                     }
                     par.valueArray = parameterValuesArray;
                     ParamList.Add(par);

@@ -7,9 +7,9 @@ namespace Belsarex.indface2x.Devices
     public class Parameter:IParameter
     {
         string _name;
-        string _tagNname;
+        string _tagName;
         int _deviceAdd;
-        Values[] _valuex;
+        Values[] _valueArray;
         string _currentValue;
         string _tempValue;
         int _firstByte;
@@ -42,7 +42,7 @@ namespace Belsarex.indface2x.Devices
         public Parameter(string name, string tagName, int adres, string Description, string DefaultDeviceValue, string ParameterParNo, bool aktif, int FirstByte, int LastByte, int WordSize,string ReadFormat, double MaxValue, double MinValue)
         {
             _name = name;
-            _tagNname = tagName;
+            _tagName = tagName;
             _deviceAdd = adres;
             _Description = Description;
             _DefaultDeviceValue = DefaultDeviceValue;
@@ -62,14 +62,14 @@ namespace Belsarex.indface2x.Devices
         /// </summary>
         public override string ToString()
         {
-            return this._tagNname;
+            return this._tagName;
         }
 
         public string ParameterParNo { get { return _ParameterParNo; } set { _ParameterParNo = value; } }
         public string Description{ get { return _Description; } set { _Description = value; } }
         public string DefaultDeviceValue { get { return _DefaultDeviceValue; } set { _DefaultDeviceValue = value; } }
         public string Name { get { return _name; } set { _name = value; } }
-        public string TagName { get { return _tagNname; } set { _tagNname = value; } }
+        public string TagName { get { return _tagName; } set { _tagName = value; } }
         public int DeviceAdd { get { return _deviceAdd; } set { _deviceAdd = value; } }
         public int FirstByte { get { return _firstByte; } set { _firstByte = value; } }
         public int LastByte { get { return _lastByte; } set { _lastByte = value; } }
@@ -81,7 +81,7 @@ namespace Belsarex.indface2x.Devices
         /// The array reference is stored and returned as is, so changes to its elements are seen by
         /// every holder.
         /// </summary>
-        public Values[] valueArray { get { return _valuex; } set { _valuex = value; } }
+        public Values[] valueArray { get { return _valueArray; } set { _valueArray = value; } }
 
         public bool Aktif { get { return _aktif; } set { _aktif = value; } }
 
