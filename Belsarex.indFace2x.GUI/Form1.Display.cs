@@ -23,14 +23,14 @@ namespace Belsarex.indFace2x.GUI
         {
             byte[] cevap;
             // Used as the model name if the reply header does not match.
-            string devcn = "BX25";
+            string deviceName = "BX25";
             // Reads 9 registers from 47001. The indexes below assume the usual Modbus read reply
             // layout: address, function, byte count, then data from byte 3.
             cevap = modBusDll1.CihazOkuByte(47001, 9);
             // Bytes up to 20 are read below, so a reply of only 17 to 20 bytes would throw.
             if (cevap != null && cevap.Length > 16)
             {
-                if (cevap[0] == GlobalVariable.address && cevap[1] == 3) devcn = ToolsGUI.ModelName(cevap[3]);
+                if (cevap[0] == GlobalVariable.address && cevap[1] == 3) deviceName = ToolsGUI.ModelName(cevap[3]);
                 // Both tabs are removed first so that repeated calls never add them twice. Module
                 // 0 leaves both tabs hidden, and module 6 shows only IO.
                 tabC.TabPages.Remove(TabGateway);
@@ -48,7 +48,7 @@ namespace Belsarex.indFace2x.GUI
                     tabC.TabPages["TabGateway"].Show();
                     Application.DoEvents();
                     FillDgGateWay(GlobalVariable.moduleTypeIndex);
-                    lblFieldBusValue.Text = devcn + "_" + tabC.TabPages["TabGateway"].Text;
+                    lblFieldBusValue.Text = deviceName + "_" + tabC.TabPages["TabGateway"].Text;
                     // Up to 11 rows the grid grows by 22 pixels a row plus 35 for the header.
                     // Example: 5 rows give 145. Above 11 rows the height is fixed at 277 and the
                     // grid scrolls.
@@ -69,9 +69,9 @@ namespace Belsarex.indFace2x.GUI
             //Cihaz exdemi ? (47005'de 0-100 aralığındaysa exdegilmiş)
             if (cevap != null && cevap.Length > 4 && !(cevap[4] < 100))
             {
-                devcn += " Ex";
+                deviceName += " Ex";
             }
-            return devcn;
+            return deviceName;
         }
 
         private void unitRead()

@@ -26,71 +26,71 @@ namespace Belsarex.indFace2x.GUI
             {
                 f = new FileStream(dlg.FileName, FileMode.OpenOrCreate);
                 BinaryFormatter b = new BinaryFormatter();
-                BackupClass a3 = (BackupClass)b.Deserialize(f);
-                if (a3.operationModeIndex > -1)  cmbOperationMode.Text = cmbOperationMode.Items[a3.operationModeIndex].ToString();
-                if (a3.approvedIndex     > -1)  cmbApproved.Text      = cmbApproved.Items[ a3.approvedIndex].ToString();
-                if (a3.unitIndex	     > -1)  cmbCalibrationUnit.Text = cmbCalibrationUnit.Items[ a3.unitIndex].ToString();
-                if (a3.capacity1Index    > -1)  cmbCapacity1.Text     = cmbCapacity1.Items[ a3.capacity1Index].ToString();
-                if (a3.capacity2Index    > -1)  cmbCapacity2.Text     = cmbCapacity2.Items[ a3.capacity2Index].ToString();
-                if (a3.capacity3Index    > -1)  cmbCapacity3.Text     = cmbCapacity3.Items[ a3.capacity3Index].ToString();
+                BackupClass backup = (BackupClass)b.Deserialize(f);
+                if (backup.operationModeIndex > -1)  cmbOperationMode.Text = cmbOperationMode.Items[backup.operationModeIndex].ToString();
+                if (backup.approvedIndex     > -1)  cmbApproved.Text      = cmbApproved.Items[ backup.approvedIndex].ToString();
+                if (backup.unitIndex	     > -1)  cmbCalibrationUnit.Text = cmbCalibrationUnit.Items[ backup.unitIndex].ToString();
+                if (backup.capacity1Index    > -1)  cmbCapacity1.Text     = cmbCapacity1.Items[ backup.capacity1Index].ToString();
+                if (backup.capacity2Index    > -1)  cmbCapacity2.Text     = cmbCapacity2.Items[ backup.capacity2Index].ToString();
+                if (backup.capacity3Index    > -1)  cmbCapacity3.Text     = cmbCapacity3.Items[ backup.capacity3Index].ToString();
                 // The increment lists follow the capacities. A capacity set back to an item that
                 // was selected before raises no TextChanged under Mono, so they are built here.
                 incrementCalculate(cmbCapacity1, cmbIncrement1);
                 incrementCalculate(cmbCapacity2, cmbIncrement2);
                 incrementCalculate(cmbCapacity3, cmbIncrement3);
-                if (a3.increment1Index   > -1)  cmbIncrement1.Text    = cmbIncrement1.Items[ a3.increment1Index].ToString();
-                if (a3.increment2Index   > -1)  cmbIncrement2.Text    = cmbIncrement2.Items[ a3.increment2Index].ToString();
-                if (a3.increment3Index   > -1)  cmbIncrement3.Text    = cmbIncrement3.Items[ a3.increment3Index].ToString();
+                if (backup.increment1Index   > -1)  cmbIncrement1.Text    = cmbIncrement1.Items[ backup.increment1Index].ToString();
+                if (backup.increment2Index   > -1)  cmbIncrement2.Text    = cmbIncrement2.Items[ backup.increment2Index].ToString();
+                if (backup.increment3Index   > -1)  cmbIncrement3.Text    = cmbIncrement3.Items[ backup.increment3Index].ToString();
 
-                _device.ParameterDeviceValuesList = a3.ParameterDeviceValuesList;
-                _device.SetpointDeviceValuesList = a3.SetpointDeviceValuesList;
-                _device.IODeviceValuesList = a3.IODeviceValuesList;
-                _device.GatewayDeviceValuesList = a3.GatewayDeviceValuesList;
+                _device.ParameterDeviceValuesList = backup.ParameterDeviceValuesList;
+                _device.SetpointDeviceValuesList = backup.SetpointDeviceValuesList;
+                _device.IODeviceValuesList = backup.IODeviceValuesList;
+                _device.GatewayDeviceValuesList = backup.GatewayDeviceValuesList;
 
-                txtHeader1.Text = a3.header1;
-                txtHeader2.Text = a3.header2;
-                txtHeader3.Text = a3.header3;
-                txtHeader4.Text = a3.header4;
-                txtFootnote1.Text = a3.footnote1;
-                txtFootnote2.Text = a3.footnote2;
-                txtEplPrinter.Text = a3.EnergyPerLine;
+                txtHeader1.Text = backup.header1;
+                txtHeader2.Text = backup.header2;
+                txtHeader3.Text = backup.header3;
+                txtHeader4.Text = backup.header4;
+                txtFootnote1.Text = backup.footnote1;
+                txtFootnote2.Text = backup.footnote2;
+                txtEplPrinter.Text = backup.EnergyPerLine;
 
-                txtTotalLoadcellCapacity.Text = a3.eCalCapacity;
-                txtAverageLoadcellOutput.Text = DeviceTools.loadCellOutput( a3.eCalAvarage);
-                txtPreloadInECal.Text = a3.eCalIncrement;
+                txtTotalLoadcellCapacity.Text = backup.eCalCapacity;
+                txtAverageLoadcellOutput.Text = DeviceTools.loadCellOutput( backup.eCalAvarage);
+                txtPreloadInECal.Text = backup.eCalIncrement;
 
-                txtId1NameMemory.Text = a3.id1Name;
-                txtId2NameMemory.Text = a3.id2Name;
+                txtId1NameMemory.Text = backup.id1Name;
+                txtId2NameMemory.Text = backup.id2Name;
 
-                if (a3.GridId1Rows != null) memoryOpen(IdGrid1, 1, 1, a3.GridId1Rows);
-                if (a3.GridId2Rows != null) memoryOpen(IdGrid2, 1, 1, a3.GridId2Rows);
+                if (backup.GridId1Rows != null) memoryOpen(IdGrid1, 1, 1, backup.GridId1Rows);
+                if (backup.GridId2Rows != null) memoryOpen(IdGrid2, 1, 1, backup.GridId2Rows);
 
-                if (a3.GridApwRows != null) memoryOpen(ApwGrid, 1, 1, a3.GridApwRows);
-                if (a3.GridPtRows != null) memoryOpen(PtGrid, 1, 1, a3.GridPtRows);
+                if (backup.GridApwRows != null) memoryOpen(ApwGrid, 1, 1, backup.GridApwRows);
+                if (backup.GridPtRows != null) memoryOpen(PtGrid, 1, 1, backup.GridPtRows);
 
-                if (a3.dgSetPointC != null) memoryOpen(dgSetPointC, (dgSetPointC.ColumnCount - 1), 1, a3.dgSetPointC);
-                if (a3.dgSetPointW != null) memoryOpen(dgSetPointW, (dgSetPointW.ColumnCount - 1), 1, a3.dgSetPointW);
+                if (backup.dgSetPointC != null) memoryOpen(dgSetPointC, (dgSetPointC.ColumnCount - 1), 1, backup.dgSetPointC);
+                if (backup.dgSetPointW != null) memoryOpen(dgSetPointW, (dgSetPointW.ColumnCount - 1), 1, backup.dgSetPointW);
 
-                if (a3.dgParameters != null) memoryOpen(dgParameters, 1, 2, a3.dgParameters);
-                if (a3.dgSetPoint != null) memoryOpen(dgSetPoint, 1, 2, a3.dgSetPoint);
-                if (a3.GridIoRows != null) memoryOpen(dgIO, 1, 2, a3.GridIoRows);
-                if (a3.dgGateWay != null && GlobalVariable.moduleTypeIndex != 0 && GlobalVariable.moduleTypeIndex != 6)
-                    memoryOpen(dgGateWay, 1, 2, a3.dgGateWay);
+                if (backup.dgParameters != null) memoryOpen(dgParameters, 1, 2, backup.dgParameters);
+                if (backup.dgSetPoint != null) memoryOpen(dgSetPoint, 1, 2, backup.dgSetPoint);
+                if (backup.GridIoRows != null) memoryOpen(dgIO, 1, 2, backup.GridIoRows);
+                if (backup.dgGateWay != null && GlobalVariable.moduleTypeIndex != 0 && GlobalVariable.moduleTypeIndex != 6)
+                    memoryOpen(dgGateWay, 1, 2, backup.dgGateWay);
 
-                if (a3.bytes47005 != null) _bytes47005 = a3.bytes47005;
-                if (a3.bytes47006 != null) _bytes47006 = a3.bytes47006;
-                if (a3.bytes47045 != null) _bytes47045 = a3.bytes47045;
-                if (a3.bytes47046 != null) _bytes47046 = a3.bytes47046;
-                if (a3.bytes47047 != null) _bytes47047 = a3.bytes47047;
-                if (a3.bytes47048 != null) _bytes47048 = a3.bytes47048;
-                if (a3.bytes47049 != null) _bytes47049 = a3.bytes47049;
-                if (a3.bytes47050 != null) _bytes47050 = a3.bytes47050;
-                if (a3.bytes47051 != null) _bytes47051 = a3.bytes47051;
-                if (a3.bytes47052 != null) _bytes47052 = a3.bytes47052;
-                if (a3.bytes47053 != null) _bytes47053 = a3.bytes47053;
-                if (a3.bytes47026 != null) _bytes47026 = a3.bytes47026;
-                if (a3.bytes47027 != null) _bytes47027 = a3.bytes47027;
-                if (a3.bytes47028 != null) _bytes47028 = a3.bytes47028;
+                if (backup.bytes47005 != null) _bytes47005 = backup.bytes47005;
+                if (backup.bytes47006 != null) _bytes47006 = backup.bytes47006;
+                if (backup.bytes47045 != null) _bytes47045 = backup.bytes47045;
+                if (backup.bytes47046 != null) _bytes47046 = backup.bytes47046;
+                if (backup.bytes47047 != null) _bytes47047 = backup.bytes47047;
+                if (backup.bytes47048 != null) _bytes47048 = backup.bytes47048;
+                if (backup.bytes47049 != null) _bytes47049 = backup.bytes47049;
+                if (backup.bytes47050 != null) _bytes47050 = backup.bytes47050;
+                if (backup.bytes47051 != null) _bytes47051 = backup.bytes47051;
+                if (backup.bytes47052 != null) _bytes47052 = backup.bytes47052;
+                if (backup.bytes47053 != null) _bytes47053 = backup.bytes47053;
+                if (backup.bytes47026 != null) _bytes47026 = backup.bytes47026;
+                if (backup.bytes47027 != null) _bytes47027 = backup.bytes47027;
+                if (backup.bytes47028 != null) _bytes47028 = backup.bytes47028;
 
 
             }
@@ -105,70 +105,70 @@ namespace Belsarex.indFace2x.GUI
         }
         private void saveAllToFile()
         {
-            BackupClass a3 = new BackupClass();
+            BackupClass backup = new BackupClass();
 
-            a3.operationModeIndex = cmbOperationMode.SelectedIndex;
-            a3.approvedIndex      = cmbApproved.SelectedIndex;
-            a3.unitIndex          = cmbCalibrationUnit.SelectedIndex;
-            a3.capacity1Index     = cmbCapacity1.SelectedIndex;
-            a3.capacity2Index     = cmbCapacity2.SelectedIndex;
-            a3.capacity3Index     = cmbCapacity3.SelectedIndex;
-            a3.increment1Index    = cmbIncrement1.SelectedIndex;
-            a3.increment2Index    = cmbIncrement2.SelectedIndex;
-            a3.increment3Index    = cmbIncrement3.SelectedIndex;
+            backup.operationModeIndex = cmbOperationMode.SelectedIndex;
+            backup.approvedIndex      = cmbApproved.SelectedIndex;
+            backup.unitIndex          = cmbCalibrationUnit.SelectedIndex;
+            backup.capacity1Index     = cmbCapacity1.SelectedIndex;
+            backup.capacity2Index     = cmbCapacity2.SelectedIndex;
+            backup.capacity3Index     = cmbCapacity3.SelectedIndex;
+            backup.increment1Index    = cmbIncrement1.SelectedIndex;
+            backup.increment2Index    = cmbIncrement2.SelectedIndex;
+            backup.increment3Index    = cmbIncrement3.SelectedIndex;
 
-            a3.header1   = txtHeader1.Text      ;
-            a3.header2   = txtHeader2.Text      ;
-            a3.header3   = txtHeader3.Text      ;
-            a3.header4   = txtHeader4.Text      ;
-            a3.footnote1 = txtFootnote1.Text    ;
-            a3.footnote2 = txtFootnote2.Text    ;
-            a3.EnergyPerLine = txtEplPrinter.Text   ;
+            backup.header1   = txtHeader1.Text      ;
+            backup.header2   = txtHeader2.Text      ;
+            backup.header3   = txtHeader3.Text      ;
+            backup.header4   = txtHeader4.Text      ;
+            backup.footnote1 = txtFootnote1.Text    ;
+            backup.footnote2 = txtFootnote2.Text    ;
+            backup.EnergyPerLine = txtEplPrinter.Text   ;
 
-            a3.eCalCapacity  = txtTotalLoadcellCapacity.Text;
-            a3.eCalAvarage   = DeviceTools.loadCellOutput( txtAverageLoadcellOutput.Text);
-            a3.eCalIncrement = txtPreloadInECal.Text        ;
+            backup.eCalCapacity  = txtTotalLoadcellCapacity.Text;
+            backup.eCalAvarage   = DeviceTools.loadCellOutput( txtAverageLoadcellOutput.Text);
+            backup.eCalIncrement = txtPreloadInECal.Text        ;
 
-            a3.id1Name   = txtId1NameMemory.Text;
-            a3.id2Name   = txtId2NameMemory.Text;
+            backup.id1Name   = txtId1NameMemory.Text;
+            backup.id2Name   = txtId2NameMemory.Text;
 
-            a3.GridId1Rows = memorySave(IdGrid1, 1, 1);
-            a3.GridId2Rows = memorySave(IdGrid2, 1, 1);
-            a3.GridApwRows = memorySave(ApwGrid, 1, 1);
-            a3.GridPtRows = memorySave(PtGrid, 1, 1);
-            a3.dgSetPointW = memorySave(dgSetPointW, (dgSetPointW.ColumnCount - 1), 1);
-            a3.dgSetPointC = memorySave(dgSetPointC, (dgSetPointC.ColumnCount - 1), 1);
-            a3.dgParameters = memorySave(dgParameters, 1, 2);
-            a3.dgSetPoint = memorySave(dgSetPoint, 1, 2);
-            a3.GridIoRows = memorySave(dgIO, 1, 2);
-            a3.dgGateWay = memorySave(dgGateWay, 1, 2);
+            backup.GridId1Rows = memorySave(IdGrid1, 1, 1);
+            backup.GridId2Rows = memorySave(IdGrid2, 1, 1);
+            backup.GridApwRows = memorySave(ApwGrid, 1, 1);
+            backup.GridPtRows = memorySave(PtGrid, 1, 1);
+            backup.dgSetPointW = memorySave(dgSetPointW, (dgSetPointW.ColumnCount - 1), 1);
+            backup.dgSetPointC = memorySave(dgSetPointC, (dgSetPointC.ColumnCount - 1), 1);
+            backup.dgParameters = memorySave(dgParameters, 1, 2);
+            backup.dgSetPoint = memorySave(dgSetPoint, 1, 2);
+            backup.GridIoRows = memorySave(dgIO, 1, 2);
+            backup.dgGateWay = memorySave(dgGateWay, 1, 2);
 
-            a3.ParameterDeviceValuesList = _device.ParameterDeviceValuesList;
-            a3.SetpointDeviceValuesList = _device.SetpointDeviceValuesList;
-            a3.IODeviceValuesList = _device.IODeviceValuesList;
-            a3.GatewayDeviceValuesList = _device.GatewayDeviceValuesList;
+            backup.ParameterDeviceValuesList = _device.ParameterDeviceValuesList;
+            backup.SetpointDeviceValuesList = _device.SetpointDeviceValuesList;
+            backup.IODeviceValuesList = _device.IODeviceValuesList;
+            backup.GatewayDeviceValuesList = _device.GatewayDeviceValuesList;
 
-            a3.bytes47005 = _bytes47005;
-            a3.bytes47006 = _bytes47006;
-            a3.bytes47045 = _bytes47045;
-            a3.bytes47046 = _bytes47046;
-            a3.bytes47047 = _bytes47047;
-            a3.bytes47048 = _bytes47048;
-            a3.bytes47049 = _bytes47049;
-            a3.bytes47050 = _bytes47050;
-            a3.bytes47051 = _bytes47051;
-            a3.bytes47052 = _bytes47052;
-            a3.bytes47053 = _bytes47053;
-            a3.bytes47026 = _bytes47026;
-            a3.bytes47027 = _bytes47027;
-            a3.bytes47028 = _bytes47028;
+            backup.bytes47005 = _bytes47005;
+            backup.bytes47006 = _bytes47006;
+            backup.bytes47045 = _bytes47045;
+            backup.bytes47046 = _bytes47046;
+            backup.bytes47047 = _bytes47047;
+            backup.bytes47048 = _bytes47048;
+            backup.bytes47049 = _bytes47049;
+            backup.bytes47050 = _bytes47050;
+            backup.bytes47051 = _bytes47051;
+            backup.bytes47052 = _bytes47052;
+            backup.bytes47053 = _bytes47053;
+            backup.bytes47026 = _bytes47026;
+            backup.bytes47027 = _bytes47027;
+            backup.bytes47028 = _bytes47028;
             try
             {
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.FileName = GlobalVariable.backupPath;
                 FileStream f = new FileStream(dlg.FileName, FileMode.OpenOrCreate);
                 BinaryFormatter b = new BinaryFormatter();
-                b.Serialize(f, a3);
+                b.Serialize(f, backup);
                 f.Close();
             }
             catch (Exception ex)
@@ -178,17 +178,17 @@ namespace Belsarex.indFace2x.GUI
         }
         private List<string[]> memorySave(DataGridView dg, int columnCount, int firstColumn)
         {
-            List<string[]> a3 = new List<string[]>();
+            List<string[]> rows = new List<string[]>();
             foreach (DataGridViewRow dgvr in dg.Rows)
             {
-                string[] rr = new string[columnCount];
+                string[] row = new string[columnCount];
                 for (int i = 0; i < columnCount; i++)
                 {
-                    rr[i] = Convert.ToString(dgvr.Cells[i + firstColumn].Value);
+                    row[i] = Convert.ToString(dgvr.Cells[i + firstColumn].Value);
                 }
-                a3.Add(rr);
+                rows.Add(row);
             }
-            return a3;
+            return rows;
         }
         private void memoryOpen(DataGridView dg, int columnCount, int firstColumn, List<string[]> memory)
         {

@@ -602,7 +602,7 @@ namespace Belsarex.indFace2x.GUI
         /// </summary>
         private void changeDateView()
         {
-            string UIDateFromatt = "DD.MM.YYYY";
+            string chosenDateFormat = "DD.MM.YYYY";
 
             Parameter dateFormat = (Parameter)dgParameters[0, 96].Value;
             
@@ -616,7 +616,7 @@ namespace Belsarex.indFace2x.GUI
                     {
                         dateFormat = (Parameter)dgParameters[0, i].Value;
 
-                        UIDateFromatt = dgParameters[2, i].Value.ToString();
+                        chosenDateFormat = dgParameters[2, i].Value.ToString();
 
                         string[] veri = dgParameters[2, i + 1].Value.ToString().Split('.');
 
@@ -624,17 +624,17 @@ namespace Belsarex.indFace2x.GUI
                         // including [823].
                         if (veri.Length != 3) return;
 
-                        if (UIDateFromatt == dateFormat.valueArray[0].Language)
+                        if (chosenDateFormat == dateFormat.valueArray[0].Language)
                         {
                             dTime252.CustomFormat = "dd.MM.yy";
                             dgParameters[2, i + 1].Value = veri[0] + "." + veri[1] + "." + veri[2];
                         }
-                        else if (UIDateFromatt == dateFormat.valueArray[1].Language)
+                        else if (chosenDateFormat == dateFormat.valueArray[1].Language)
                         {
                             dgParameters[2, i + 1].Value = veri[1] + "." + veri[0] + "." + veri[2];
                             dTime252.CustomFormat = "MM.dd.yy";
                         }
-                        else if (UIDateFromatt == dateFormat.valueArray[2].Language)
+                        else if (chosenDateFormat == dateFormat.valueArray[2].Language)
                         {
                             dgParameters[2, i + 1].Value = veri[2] + "." + veri[1] + "." + veri[0];
                             dTime252.CustomFormat = "yy.MM.dd";
@@ -646,11 +646,11 @@ namespace Belsarex.indFace2x.GUI
 
                         if (veri.Length != 3) return;
 
-                        if (UIDateFromatt == dateFormat.valueArray[0].Language)
+                        if (chosenDateFormat == dateFormat.valueArray[0].Language)
                             dgParameters[2, i].Value = veri[0] + "." + veri[1] + "." + veri[2];
-                        else if (UIDateFromatt == dateFormat.valueArray[1].Language)
+                        else if (chosenDateFormat == dateFormat.valueArray[1].Language)
                             dgParameters[2, i].Value = veri[1] + "." + veri[0] + "." + veri[2];
-                        else if (UIDateFromatt == dateFormat.valueArray[2].Language)
+                        else if (chosenDateFormat == dateFormat.valueArray[2].Language)
                             dgParameters[2, i].Value = veri[2] + "." + veri[1] + "." + veri[0];
 
                         break;
@@ -752,7 +752,7 @@ namespace Belsarex.indFace2x.GUI
 
         private void btnStartCalibrationWithTestWeight_Click(object sender, EventArgs e)
         {
-            bool that = false;
+            bool onSecondScale = false;
 
             // Makes the scale radio buttons match the active scale index before any calibration
             // step reads them.
@@ -763,11 +763,11 @@ namespace Belsarex.indFace2x.GUI
                 // Zero calibration on the second scale leaves the device on that scale. The flag
                 // is taken before the call so the index can be set back to the first scale
                 // afterwards.
-                if (GlobalVariable.multiScale && GlobalVariable.scaleIndex == 1) that = true;    
+                if (GlobalVariable.multiScale && GlobalVariable.scaleIndex == 1) onSecondScale = true;    
 
                 zeroCalibration();
 
-                if (that)
+                if (onSecondScale)
                 {
                     GlobalVariable.scaleIndex = 0;
                     sendCommandToChangeScaleIndex(false);
