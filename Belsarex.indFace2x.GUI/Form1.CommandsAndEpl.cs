@@ -141,7 +141,7 @@ namespace Belsarex.indFace2x.GUI
             stripLblDescription.Text = GlobalVariable.Message[53];
             Application.DoEvents();
 
-            Commands(1);
+            Commands((byte)ModBusDll.ControlEnum.Zero);
         }
         // tare
         private void btnTare_Click(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace Belsarex.indFace2x.GUI
             stripLblDescription.Text = GlobalVariable.Message[52];
             Application.DoEvents();
 
-            Commands(2);
+            Commands((byte)ModBusDll.ControlEnum.Tare);
         }
         // clear
         private void btnClear_Click(object sender, EventArgs e)
@@ -161,7 +161,7 @@ namespace Belsarex.indFace2x.GUI
             stripLblDescription.Text = GlobalVariable.Message[54];
             Application.DoEvents();
 
-            Commands(3);
+            Commands((byte)ModBusDll.ControlEnum.Clear);
         }
         // print
         private void btnPrint_Click(object sender, EventArgs e)
@@ -171,7 +171,7 @@ namespace Belsarex.indFace2x.GUI
             stripLblDescription.Text = GlobalVariable.Message[55];
             Application.DoEvents();
 
-            Commands(4);
+            Commands((byte)ModBusDll.ControlEnum.Print);
         }
 
         #endregion

@@ -850,7 +850,7 @@ namespace Belsarex.indFace2x.GUI
                         }
 
                         // back value
-                        cm[1] = 188;
+                        cm[1] = (byte)ModBusDll.CalibrationEnum.Adjust_Zero_Calibration;
                         // Sends the zero-calibration command value in the second byte of the word
                         // at 40186. The 2500 passed to the write call is kept as it stands.
                         modBusDll1.CihazYaz(40186, 1, 2500, cm); Thread.Sleep(200);
@@ -970,7 +970,7 @@ namespace Belsarex.indFace2x.GUI
                     Array.Clear(zero, 0, zero.Length);
                     // Sends the span-calibration command value in the second byte of the command
                     // word.
-                    cm[1] = 220;
+                    cm[1] = (byte)ModBusDll.CalibrationEnum.Adjust_Span_Calibration;
                     modBusDll1.CihazYaz(40186, 1, 2500, cm); Thread.Sleep(200);
 
                     // Same settle rule as the zero adjustment, but on bit 2, with 100 ms between
