@@ -220,11 +220,11 @@ namespace Belsarex.indFace2x.GUI
             comboParameterFill(sender, e, dgParameters, lblDescriptionParameters);
         }
 
-        void comboParameterFill(object sender, DataGridViewCellEventArgs e, DataGridView dg, Label Desctription)
+        void comboParameterFill(object sender, DataGridViewCellEventArgs e, DataGridView dg, Label description)
         {
             Parameter prm = (Parameter)dg.CurrentRow.Cells[0].Value;
 
-            Desctription.Text = prm.Description;
+            description.Text = prm.Description;
             if (prm.TagName.ToString().Right(1) != "]")
                 dg.ClearSelection();
             else
@@ -241,35 +241,34 @@ namespace Belsarex.indFace2x.GUI
                             dTime252.Value = Convert.ToDateTime(dg.CurrentRow.Cells[2].Value.ToString());
                         }
                         catch { }
-                        Rectangle oCoordenadas = dgParameters.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex,
+                        Rectangle dateCellBounds = dgParameters.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex,
                        true);
 
-                        dTime252.Size = new Size(oCoordenadas.Width, oCoordenadas.Height);
-                        dTime252.Location = new Point(oCoordenadas.X, oCoordenadas.Y);
+                        dTime252.Size = new Size(dateCellBounds.Width, dateCellBounds.Height);
+                        dTime252.Location = new Point(dateCellBounds.X, dateCellBounds.Y);
                         dTime252.Visible = true;
                         dTime252.Select();
                         SendKeys.Send("{F4}");
                         return;
                     }
                     if ((prm.TagName.Substring(0, 2) == "[5") && GlobalVariable.jumper && (prm.TagName != "[517]" && prm.TagName != "[518]" && prm.TagName != "[519]")) return;
-                    int gx = 0, gy = 0, Width = 0, Height = 0;
-                    Rectangle oCorreden = new Rectangle();
-                    oCorreden = dg.GetCellDisplayRectangle(2, e.RowIndex, false);
+                    int x = 0, y = 0, width = 0, height = 0;
+                    Rectangle cellBounds = dg.GetCellDisplayRectangle(2, e.RowIndex, false);
                     if (dg == dgGateWay)
                     {
-                        gx = oCorreden.X + dg.Left + dg.Parent.Left + dg.Parent.Parent.Left;
-                        gy = oCorreden.Y + dg.Top + tabC.Top + dg.Parent.Top + dg.Parent.Parent.Top;
-                        Width = oCorreden.Width; ;
+                        x = cellBounds.X + dg.Left + dg.Parent.Left + dg.Parent.Parent.Left;
+                        y = cellBounds.Y + dg.Top + tabC.Top + dg.Parent.Top + dg.Parent.Parent.Top;
+                        width = cellBounds.Width;
                     }
                     else
                     {
-                        gx = oCorreden.X + dg.Left + dg.Parent.Left;
-                        gy = oCorreden.Y + dg.Top + tabC.Top + dg.Parent.Top;
-                        Width = oCorreden.Width + 15;
+                        x = cellBounds.X + dg.Left + dg.Parent.Left;
+                        y = cellBounds.Y + dg.Top + tabC.Top + dg.Parent.Top;
+                        width = cellBounds.Width + 15;
                     }
-                    Height = oCorreden.Height;
+                    height = cellBounds.Height;
                     if (dg.RowCount > 11) //Vertical Scrol Bar varsa
-                        Width -= 16;
+                        width -= 16;
                     cmbParameterValues.Items.Clear();
                     if (prm.valueArray.Length == 0)
                         cmbParameterValues.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
@@ -282,7 +281,7 @@ namespace Belsarex.indFace2x.GUI
                                 cmbParameterValues.Items.Add(prm.valueArray[i]);
                         };
                     }
-                    cmbParameterValues.SetBounds(gx, gy, Width, Height);
+                    cmbParameterValues.SetBounds(x, y, width, height);
                     try
                     {
                         cmbParameterValues.Text = dg.CurrentRow.Cells[2].Value.ToString();
@@ -473,20 +472,20 @@ namespace Belsarex.indFace2x.GUI
         void ReadMemoryIdName()
         {
             byte[] cihazdanOku;
-            string txt1 = "", txt2 = "";
+            string id1Name = "", id2Name = "";
             cihazdanOku = modBusDll1.CihazOkuByte(47031, 20);
             if (cihazdanOku != null && cihazdanOku.Length > 5)
             {
                 byte[] a = new byte[17];
                 Array.Copy(cihazdanOku, 9, a, 0, 16);
-                txt1 = Encoding.UTF8.GetString(a);
+                id1Name = Encoding.UTF8.GetString(a);
                 Array.Copy(cihazdanOku, 26, a, 0, 16);
-                txt2 = Encoding.UTF8.GetString(a);
+                id2Name = Encoding.UTF8.GetString(a);
             }
-            txtId1NameMemory.Text = txt1;
-            txtId1NameLink.Text = txt1;
-            txtId2NameMemory.Text = txt2;
-            txtId2NameLink.Text = txt2;         
+            txtId1NameMemory.Text = id1Name;
+            txtId1NameLink.Text = id1Name;
+            txtId2NameMemory.Text = id2Name;
+            txtId2NameLink.Text = id2Name;         
         }
 
         void WriteMemoryIdName()
@@ -494,16 +493,16 @@ namespace Belsarex.indFace2x.GUI
             string cihazdanYaz;
             byte[] cihazdanOku;
             byte[] SendByte = new byte[40];
-            string txt1 = txtId1NameMemory.Text.karakterEkle(17, false, '\0');
-            string txt2 = txtId2NameMemory.Text.karakterEkle(17, false, '\0');
+            string id1Name = txtId1NameMemory.Text.karakterEkle(17, false, '\0');
+            string id2Name = txtId2NameMemory.Text.karakterEkle(17, false, '\0');
             byte[] txt = new byte[17];
             cihazdanOku = modBusDll1.CihazOkuByte(47031, 20);
             if (cihazdanOku != null && cihazdanOku.Length > 5)
             {
                 Array.Copy(cihazdanOku, 3, SendByte, 0, 40);
-                txt = Encoding.ASCII.GetBytes(txt1);
+                txt = Encoding.ASCII.GetBytes(id1Name);
                 Array.Copy(txt, 0, SendByte, 6, 17);
-                txt = Encoding.ASCII.GetBytes(txt2);
+                txt = Encoding.ASCII.GetBytes(id2Name);
                 Array.Copy(txt, 0, SendByte, 23, 17);
                 System.Threading.Thread.Sleep(50);
                 cihazdanYaz = modBusDll1.CihazYaz(47031, 20, SendByte);
