@@ -233,77 +233,75 @@ namespace Belsarex.indFace2x.GUI
         {
             string dateMode = "DD.MM.YYYY";
 
-            Parameter tempParams = null, tempParamo = null,tempParamsummer=null;
+            Parameter dateFormatParameter = null, dateParameter = null,productionDateParameter=null;
 
-            string paramoVal = "";string paramSummerTime = "";
-            string[] seperator;
+            string dateText = "";string productionDateText = "";
+            string[] dateParts;
 
             // Matches rows by the tag text of the first column; if a tag appears twice, the last
             // row wins.
-            for (int qq = 0; qq < dgParameters.Rows.Count; qq++)
+            for (int row = 0; row < dgParameters.Rows.Count; row++)
             {
-                if (dgParameters[0, qq].Value.ToString() == "[251]")
+                if (dgParameters[0, row].Value.ToString() == "[251]")
                 {
-                    tempParams = (Parameter)dgParameters[0, qq].Value;
-                    dateMode = dgParameters[2, qq].Value.ToString();
+                    dateFormatParameter = (Parameter)dgParameters[0, row].Value;
+                    dateMode = dgParameters[2, row].Value.ToString();
                 }
-                else if (dgParameters[0, qq].Value.ToString() == "[252]")
+                else if (dgParameters[0, row].Value.ToString() == "[252]")
                 {
-                    tempParamo = (Parameter)dgParameters[0, qq].Value;
-                    paramoVal = dgParameters[2, qq].Value.ToString();
+                    dateParameter = (Parameter)dgParameters[0, row].Value;
+                    dateText = dgParameters[2, row].Value.ToString();
                 }
-                else if (dgParameters[0, qq].Value.ToString() == "[823]")
+                else if (dgParameters[0, row].Value.ToString() == "[823]")
                 {
-                    tempParamsummer = (Parameter)dgParameters[0, qq].Value;
-                    paramSummerTime = dgParameters[2, qq].Value.ToString();
+                    productionDateParameter = (Parameter)dgParameters[0, row].Value;
+                    productionDateText = dgParameters[2, row].Value.ToString();
                 }
             }
 
-            seperator = paramoVal.Split('.');
+            dateParts = dateText.Split('.');
 
             // Without both [251] and [252] nothing is reordered, and [823] is skipped as well.
-            if (tempParamo == null || tempParams == null)
+            if (dateParameter == null || dateFormatParameter == null)
                 return;
 
-            if (dateMode == tempParams.valueArray[0].Language)
+            if (dateMode == dateFormatParameter.valueArray[0].Language)
             {
                 // With the second format "03.15.24" becomes "15.03.24"; with the third "24.03.15"
                 // becomes "15.03.24".
-                tempParamo.tempValue = seperator[0] + "." + seperator[1] + "." + seperator[2];
+                dateParameter.tempValue = dateParts[0] + "." + dateParts[1] + "." + dateParts[2];
             }
-            else if (dateMode == tempParams.valueArray[1].Language)
+            else if (dateMode == dateFormatParameter.valueArray[1].Language)
             {
-                tempParamo.tempValue = seperator[1] + "." + seperator[0] + "." + seperator[2];
+                dateParameter.tempValue = dateParts[1] + "." + dateParts[0] + "." + dateParts[2];
 
             }
-            else if (dateMode == tempParams.valueArray[2].Language)
+            else if (dateMode == dateFormatParameter.valueArray[2].Language)
             {
-                tempParamo.tempValue = seperator[2] + "." + seperator[1] + "." + seperator[0];
+                dateParameter.tempValue = dateParts[2] + "." + dateParts[1] + "." + dateParts[0];
             }
 
-            seperator = paramSummerTime.Split('.');
+            dateParts = productionDateText.Split('.');
 
-            if (tempParamsummer == null || tempParams == null)
+            if (productionDateParameter == null || dateFormatParameter == null)
                 return;
 
-            if (dateMode == tempParams.valueArray[0].Language)
+            if (dateMode == dateFormatParameter.valueArray[0].Language)
             {
-                tempParamsummer.tempValue = seperator[0] + "." + seperator[1] + "." + seperator[2];
+                productionDateParameter.tempValue = dateParts[0] + "." + dateParts[1] + "." + dateParts[2];
             }
-            else if (dateMode == tempParams.valueArray[1].Language)
+            else if (dateMode == dateFormatParameter.valueArray[1].Language)
             {
-                tempParamsummer.tempValue = seperator[1] + "." + seperator[0] + "." + seperator[2];
+                productionDateParameter.tempValue = dateParts[1] + "." + dateParts[0] + "." + dateParts[2];
 
             }
-            else if (dateMode == tempParams.valueArray[2].Language)
+            else if (dateMode == dateFormatParameter.valueArray[2].Language)
             {
-                tempParamsummer.tempValue = seperator[2] + "." + seperator[1] + "." + seperator[0];
+                productionDateParameter.tempValue = dateParts[2] + "." + dateParts[1] + "." + dateParts[0];
             }
 
 
-            DataGridView dg;
-            dg = dgParameters;
-            dg=dgParameters;
+            DataGridView dg = dgParameters;
             List<DeviceValues> deviceValues = _device.ParameterDeviceValuesList;
             try
             {
@@ -443,22 +441,22 @@ namespace Belsarex.indFace2x.GUI
         }
 
         /// <summary>
-        /// Assumes the time row comes straight after the [252] row; the time is placed at qq + 1.
+        /// Assumes the time row comes straight after the [252] row; the time is placed at row + 1.
         /// </summary>
         private void addDateTimeForDefault()
         {
-            Parameter tempParams;
+            Parameter parameter;
 
-            for (int qq = 0; qq < dgParameters.Rows.Count; qq++)
+            for (int row = 0; row < dgParameters.Rows.Count; row++)
             {
-                if (dgParameters[0, qq].Value.ToString() == "[252]")
+                if (dgParameters[0, row].Value.ToString() == "[252]")
                 {
-                    dgParameters[2, qq].Value = DateTime.Today.Day.ToString().karakterEkle(2, true, '0') + "." +DateTime.Today.Month.ToString().karakterEkle(2, true, '0') + "." + DateTime.Today.Year.ToString().karakterEkle(2, true, '0');
-                    tempParams = (Parameter)dgParameters[0, qq].Value;
-                    tempParams.currentValue = dgParameters[2, qq].Value.ToString();
-                    dgParameters[2, qq + 1].Value = DateTime.Now.Hour.ToString().karakterEkle(2, true, '0') + ":" + DateTime.Now.Minute.ToString().karakterEkle(2, true, '0') + ":" + DateTime.Now.Second.ToString().karakterEkle(2, true, '0');
-                    tempParams = (Parameter)dgParameters[0, qq + 1].Value;
-                    tempParams.currentValue = dgParameters[2, qq + 1].Value.ToString();
+                    dgParameters[2, row].Value = DateTime.Today.Day.ToString().karakterEkle(2, true, '0') + "." +DateTime.Today.Month.ToString().karakterEkle(2, true, '0') + "." + DateTime.Today.Year.ToString().karakterEkle(2, true, '0');
+                    parameter = (Parameter)dgParameters[0, row].Value;
+                    parameter.currentValue = dgParameters[2, row].Value.ToString();
+                    dgParameters[2, row + 1].Value = DateTime.Now.Hour.ToString().karakterEkle(2, true, '0') + ":" + DateTime.Now.Minute.ToString().karakterEkle(2, true, '0') + ":" + DateTime.Now.Second.ToString().karakterEkle(2, true, '0');
+                    parameter = (Parameter)dgParameters[0, row + 1].Value;
+                    parameter.currentValue = dgParameters[2, row + 1].Value.ToString();
                     break;
                 }
             }

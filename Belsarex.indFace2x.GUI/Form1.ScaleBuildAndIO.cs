@@ -151,45 +151,45 @@ namespace Belsarex.indFace2x.GUI
         private void changeDateForTemp(string dateRow, string newValue)
         {
             string dateFormat = "DD.MM.YYYY";
-            Parameter datef251 = null;
-            Parameter dateF = null;
+            Parameter dateFormatParameter = null;
+            Parameter dateParameter = null;
             for (int row = 0; row < dgParameters.Rows.Count; row++)
             {
                 // Searches for the date-format row [251] and the target date row in a single pass,
                 // and stops once both are found.
                 if (dgParameters[0, row].Value.ToString() == "[251]")
                 {
-                    datef251 = (Parameter)dgParameters[0, row].Value; // parameter 251 Date Format
+                    dateFormatParameter = (Parameter)dgParameters[0, row].Value; // parameter 251 Date Format
                     dateFormat = dgParameters[2, row].Value.ToString();
-                    if ((datef251 != null) && (dateF != null)) break;
+                    if ((dateFormatParameter != null) && (dateParameter != null)) break;
                 }
                 else if (dgParameters[0, row].Value.ToString() == dateRow)
                 {
-                    dateF = (Parameter)dgParameters[0, row].Value;
-                    if ((datef251 != null) && (dateF != null)) break;
+                    dateParameter = (Parameter)dgParameters[0, row].Value;
+                    if ((dateFormatParameter != null) && (dateParameter != null)) break;
                 }
             }
             // newValue is split on '.' as day.month.year; with fewer than three parts the indexing
             // below throws.
             string[] date = newValue.Split('.');
             // If either row is missing, nothing changes.
-            if ((dateF == null) || (datef251 == null)) return;
+            if ((dateParameter == null) || (dateFormatParameter == null)) return;
             // The format is recognised by matching the grid text against the option texts of
             // parameter 251. The parts are reordered into that format, and the picker display is
             // matched to it.
-            if (dateFormat == datef251.valueArray[0].Language) //DD.MM.YY
+            if (dateFormat == dateFormatParameter.valueArray[0].Language) //DD.MM.YY
             {
-                dateF.tempValue = date[0] + "." + date[1] + "." + date[2];
+                dateParameter.tempValue = date[0] + "." + date[1] + "." + date[2];
                 dTime252.CustomFormat = "dd.MM.yy";
             }
-            else if (dateFormat == datef251.valueArray[1].Language) //MM.DD.YY
+            else if (dateFormat == dateFormatParameter.valueArray[1].Language) //MM.DD.YY
             {
-                dateF.tempValue = date[1] + "." + date[0] + "." + date[2];
+                dateParameter.tempValue = date[1] + "." + date[0] + "." + date[2];
                 dTime252.CustomFormat = "MM.dd.yy";
             }
-            else if (dateFormat == datef251.valueArray[2].Language) //YY.MM.DD
+            else if (dateFormat == dateFormatParameter.valueArray[2].Language) //YY.MM.DD
             {
-                dateF.tempValue = date[2] + "." + date[1] + "." + date[0];
+                dateParameter.tempValue = date[2] + "." + date[1] + "." + date[0];
                 dTime252.CustomFormat = "yy.MM.dd";
             }                
         }
