@@ -26,12 +26,12 @@ namespace Belsarex.indFace2x.GUI
             }
             else
             {
-                Microsoft.Office.Interop.Excel.Workbook workbooks = excel.Workbooks.Add((XlWBATemplate.xlWBATWorksheet));
-                Microsoft.Office.Interop.Excel.Worksheet worksheets = (Worksheet)workbooks.Worksheets[1];
+                Microsoft.Office.Interop.Excel.Workbook workbook = excel.Workbooks.Add(XlWBATemplate.xlWBATWorksheet);
+                Microsoft.Office.Interop.Excel.Worksheet worksheet = (Worksheet)workbook.Worksheets[1];
                 // Strips '/', '*', '?' and '\' from the tab caption because Excel rejects sheet
                 // names containing them.
-                worksheets.Name = tabC.TabPages["TabParameters"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
-                if (worksheets == null)
+                worksheet.Name = tabC.TabPages["TabParameters"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
+                if (worksheet == null)
                 {
                     Console.WriteLine(GlobalVariable.Message[93]);
                 }
@@ -39,7 +39,7 @@ namespace Belsarex.indFace2x.GUI
                 {
                     // On a fresh sheet the used range starts at A1, so Cells[row, col] indexes
                     // count from A1.
-                    Microsoft.Office.Interop.Excel.Range excelCells = worksheets.UsedRange;
+                    Microsoft.Office.Interop.Excel.Range excelCells = worksheet.UsedRange;
                     // Header row for the three exported columns. The same three message texts head
                     // every grid-based sheet.
                     excelCells.Cells[1, 1].value2 = GlobalVariable.Message[206];
@@ -51,24 +51,24 @@ namespace Belsarex.indFace2x.GUI
                     pBar.Maximum = dgParameters.RowCount;
                     // Output row counter. It counts only the rows that pass the filter below.
                     int k = 0;
-                    for (int k1 = 0; k1 < dgParameters.RowCount; k1++)
+                    for (int row = 0; row < dgParameters.RowCount; row++)
                     {
                         // Lets the form repaint the progress bar and handle input between rows
                         // while Excel is being driven on the UI thread.
                         System.Windows.Forms.Application.DoEvents();
-                        // k1 is always below RowCount, so Value stays within 0..Maximum-1 and
+                        // row is always below RowCount, so Value stays within 0..Maximum-1 and
                         // never reaches the end of the bar.
-                        pBar.Value = k1;
+                        pBar.Value = row;
                         // Exports only rows whose first cell ends in "]". Any other row is skipped
                         // and leaves no gap in the output.
-                        if (dgParameters.Rows[k1].Cells[0].Value.ToString().Right(1) == "]")
+                        if (dgParameters.Rows[row].Cells[0].Value.ToString().Right(1) == "]")
                         {
                             // k is incremented before writing, so the first exported row lands on
                             // sheet row 3 (k=1, 1+2). Row 2 stays empty under the header.
                             k++;
-                            excelCells.Cells[(k + 2), 1].value2 = dgParameters.Rows[k1].Cells[0].Value.ToString();
-                            excelCells.Cells[(k + 2), 2].value2 = dgParameters.Rows[k1].Cells[1].Value.ToString();
-                            excelCells.Cells[(k + 2), 3].value2 = dgParameters.Rows[k1].Cells[2].Value.ToString();
+                            excelCells.Cells[(k + 2), 1].value2 = dgParameters.Rows[row].Cells[0].Value.ToString();
+                            excelCells.Cells[(k + 2), 2].value2 = dgParameters.Rows[row].Cells[1].Value.ToString();
+                            excelCells.Cells[(k + 2), 3].value2 = dgParameters.Rows[row].Cells[2].Value.ToString();
                         }
                     }
                     // Autofit runs after all rows are written so the widths account for every
@@ -79,9 +79,9 @@ namespace Belsarex.indFace2x.GUI
 
                     // Passing the current last sheet as the "After" argument appends the new sheet
                     // at the end. This keeps sheet order the same as the export order.
-                    worksheets = (Microsoft.Office.Interop.Excel.Worksheet)workbooks.Application.Worksheets.Add(Type.Missing, workbooks.Worksheets[workbooks.Worksheets.Count], Type.Missing, Type.Missing);
-                    worksheets.Name = tabC.TabPages["TabCalibration"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
-                    excelCells = worksheets.UsedRange;
+                    worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Application.Worksheets.Add(Type.Missing, workbook.Worksheets[workbook.Worksheets.Count], Type.Missing, Type.Missing);
+                    worksheet.Name = tabC.TabPages["TabCalibration"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
+                    excelCells = worksheet.UsedRange;
                     // Labels are wrapped in brackets so the first column follows the same "[name]"
                     // form as the grid rows on the other sheets.
                     excelCells.Cells[1, 1].value2 = "[" + lblOperationMode.Text + "]";
@@ -119,9 +119,9 @@ namespace Belsarex.indFace2x.GUI
                     excelCells.Columns["A:A", System.Type.Missing].EntireColumn.AutoFit();
 
 //SetPointtoExcel
-                    worksheets = (Microsoft.Office.Interop.Excel.Worksheet)workbooks.Application.Worksheets.Add(Type.Missing, workbooks.Worksheets[workbooks.Worksheets.Count], Type.Missing, Type.Missing);
-                    worksheets.Name = tabC.TabPages["TabSetPoints"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
-                    excelCells = worksheets.UsedRange;
+                    worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Application.Worksheets.Add(Type.Missing, workbook.Worksheets[workbook.Worksheets.Count], Type.Missing, Type.Missing);
+                    worksheet.Name = tabC.TabPages["TabSetPoints"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
+                    excelCells = worksheet.UsedRange;
                     excelCells.Cells[1, 1].value2 = GlobalVariable.Message[206];
                     excelCells.Cells[1, 2].value2 = GlobalVariable.Message[207];
                     excelCells.Cells[1, 3].value2 = GlobalVariable.Message[208];
@@ -130,16 +130,16 @@ namespace Belsarex.indFace2x.GUI
                     pBar.Maximum = dgSetPoint.RowCount;
                     // Restarts the output row counter so this sheet also begins its data at row 3.
                     k = 0;
-                    for (int k1 = 0; k1 < dgSetPoint.RowCount; k1++)
+                    for (int row = 0; row < dgSetPoint.RowCount; row++)
                     {
                         System.Windows.Forms.Application.DoEvents();
-                        pBar.Value = k1;
-                        if (dgSetPoint.Rows[k1].Cells[0].Value.ToString().Right(1) == "]")
+                        pBar.Value = row;
+                        if (dgSetPoint.Rows[row].Cells[0].Value.ToString().Right(1) == "]")
                         {
                             k++;
-                            excelCells.Cells[(k + 2), 1].value2 = dgSetPoint.Rows[k1].Cells[0].Value.ToString();
-                            excelCells.Cells[(k + 2), 2].value2 = dgSetPoint.Rows[k1].Cells[1].Value.ToString();
-                            excelCells.Cells[(k + 2), 3].value2 = dgSetPoint.Rows[k1].Cells[2].Value.ToString();
+                            excelCells.Cells[(k + 2), 1].value2 = dgSetPoint.Rows[row].Cells[0].Value.ToString();
+                            excelCells.Cells[(k + 2), 2].value2 = dgSetPoint.Rows[row].Cells[1].Value.ToString();
+                            excelCells.Cells[(k + 2), 3].value2 = dgSetPoint.Rows[row].Cells[2].Value.ToString();
                         }
                     }
                     excelCells.Columns["C:C", System.Type.Missing].EntireColumn.AutoFit();
@@ -150,25 +150,25 @@ namespace Belsarex.indFace2x.GUI
 
                     if (GlobalVariable.moduleTypeIndex != 0)
                     {
-                        worksheets = (Microsoft.Office.Interop.Excel.Worksheet)workbooks.Application.Worksheets.Add(Type.Missing, workbooks.Worksheets[workbooks.Worksheets.Count], Type.Missing, Type.Missing);
-                        worksheets.Name = tabC.TabPages["TabIO"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
-                        excelCells = worksheets.UsedRange;
+                        worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Application.Worksheets.Add(Type.Missing, workbook.Worksheets[workbook.Worksheets.Count], Type.Missing, Type.Missing);
+                        worksheet.Name = tabC.TabPages["TabIO"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
+                        excelCells = worksheet.UsedRange;
                         excelCells.Cells[1, 1].value2 = GlobalVariable.Message[206];
                         excelCells.Cells[1, 2].value2 = GlobalVariable.Message[207];
                         excelCells.Cells[1, 3].value2 = GlobalVariable.Message[208];
                         pBar.Maximum = dgIO.RowCount;
                         k = 0;
-                        for (int k1 = 0; k1 < dgIO.RowCount; k1++)
+                        for (int row = 0; row < dgIO.RowCount; row++)
                         {
                             System.Windows.Forms.Application.DoEvents();
-                            pBar.Value = k1;
-                            if (dgIO.Rows[k1].Cells[0].Value.ToString().Right(1) == "]")
+                            pBar.Value = row;
+                            if (dgIO.Rows[row].Cells[0].Value.ToString().Right(1) == "]")
                             {
 
                                 k++;
-                                excelCells.Cells[(k + 2), 1].value2 = dgIO.Rows[k1].Cells[0].Value.ToString();
-                                excelCells.Cells[(k + 2), 2].value2 = dgIO.Rows[k1].Cells[1].Value.ToString();
-                                excelCells.Cells[(k + 2), 3].value2 = dgIO.Rows[k1].Cells[2].Value.ToString();
+                                excelCells.Cells[(k + 2), 1].value2 = dgIO.Rows[row].Cells[0].Value.ToString();
+                                excelCells.Cells[(k + 2), 2].value2 = dgIO.Rows[row].Cells[1].Value.ToString();
+                                excelCells.Cells[(k + 2), 3].value2 = dgIO.Rows[row].Cells[2].Value.ToString();
                             }
                         }
                         excelCells.Columns["C:C", System.Type.Missing].EntireColumn.AutoFit();
@@ -179,25 +179,25 @@ namespace Belsarex.indFace2x.GUI
 
                         if (GlobalVariable.moduleTypeIndex != 6)
                         {
-                            worksheets = (Microsoft.Office.Interop.Excel.Worksheet)workbooks.Application.Worksheets.Add(Type.Missing, workbooks.Worksheets[workbooks.Worksheets.Count], Type.Missing, Type.Missing);
-                            worksheets.Name = tabC.TabPages["TabGateway"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
-                            excelCells = worksheets.UsedRange;
+                            worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Application.Worksheets.Add(Type.Missing, workbook.Worksheets[workbook.Worksheets.Count], Type.Missing, Type.Missing);
+                            worksheet.Name = tabC.TabPages["TabGateway"].Text.Replace("/", "").Replace("*", "").Replace("?", "").Replace("\\", "");
+                            excelCells = worksheet.UsedRange;
                             excelCells.Cells[1, 1].value2 = GlobalVariable.Message[206];
                             excelCells.Cells[1, 2].value2 = GlobalVariable.Message[207];
                             excelCells.Cells[1, 3].value2 = GlobalVariable.Message[208];
                             pBar.Maximum = dgGateWay.RowCount;
                             k = 0;
-                            for (int k1 = 0; k1 < dgGateWay.RowCount; k1++)
+                            for (int row = 0; row < dgGateWay.RowCount; row++)
                             {
                                 System.Windows.Forms.Application.DoEvents();
-                                pBar.Value = k1;
-                                if (dgGateWay.Rows[k1].Cells[0].Value.ToString().Right(1) == "]")
+                                pBar.Value = row;
+                                if (dgGateWay.Rows[row].Cells[0].Value.ToString().Right(1) == "]")
                                 {
 
                                     k++;
-                                    excelCells.Cells[(k + 2), 1].value2 = dgGateWay.Rows[k1].Cells[0].Value.ToString();
-                                    excelCells.Cells[(k + 2), 2].value2 = dgGateWay.Rows[k1].Cells[1].Value.ToString();
-                                    excelCells.Cells[(k + 2), 3].value2 = dgGateWay.Rows[k1].Cells[2].Value.ToString();
+                                    excelCells.Cells[(k + 2), 1].value2 = dgGateWay.Rows[row].Cells[0].Value.ToString();
+                                    excelCells.Cells[(k + 2), 2].value2 = dgGateWay.Rows[row].Cells[1].Value.ToString();
+                                    excelCells.Cells[(k + 2), 3].value2 = dgGateWay.Rows[row].Cells[2].Value.ToString();
                                 }
                             }
                             excelCells.Columns["C:C", System.Type.Missing].EntireColumn.AutoFit();
