@@ -802,7 +802,7 @@ namespace Belsarex.indFace2x.GUI
         {
             if (_connectedToDevice == false) { return; }
 
-            byte[] returnValue; string result = ""; double mc; int counter = 0; byte[] zero = new byte[4];
+            byte[] returnValue; string result = ""; double statusBit; int counter = 0; byte[] zero = new byte[4];
 
             byte[] cm = new byte[2];
 
@@ -836,8 +836,8 @@ namespace Belsarex.indFace2x.GUI
                         // Bit 0 must be set before the device will accept a calibration command.
                         // Otherwise the status is cleared by writing zeros and the device's error
                         // text is shown.
-                        mc = returnValue[6] & (byte)(Math.Pow(2, 0));
-                        if (mc != 1)
+                        statusBit = returnValue[6] & (byte)(Math.Pow(2, 0));
+                        if (statusBit != 1)
                         {
                             Array.Clear(zero, 0, zero.Length);
                             result = modBusDll1.CihazYaz(40195, 2, zero);
@@ -866,8 +866,8 @@ namespace Belsarex.indFace2x.GUI
                             {
                                 if (returnValue[0] == GlobalVariable.address && returnValue[1] == 3)
                                 {
-                                    mc = returnValue[6] & (byte)(Math.Pow(2, 1));
-                                    if (mc != 0) counter = 0; else counter++;
+                                    statusBit = returnValue[6] & (byte)(Math.Pow(2, 1));
+                                    if (statusBit != 0) counter = 0; else counter++;
                                 }
                             }
                             else counter++;
@@ -881,8 +881,8 @@ namespace Belsarex.indFace2x.GUI
                         {
                             if (returnValue[0] == GlobalVariable.address && returnValue[1] == 3)
                             {
-                                mc = returnValue[6] & (byte)(Math.Pow(2, 0));//remain zero
-                                if (mc == 1)
+                                statusBit = returnValue[6] & (byte)(Math.Pow(2, 0));//remain zero
+                                if (statusBit == 1)
                                 {
                                     stripLblDescription.Text = GlobalVariable.Message[45];
                                     Application.DoEvents();
@@ -909,7 +909,7 @@ namespace Belsarex.indFace2x.GUI
         {
             if (_connectedToDevice == false) { return; }
 
-            byte[] returnValue; string result = ""; double mc; int counter = 0; byte[] zero = new byte[4];
+            byte[] returnValue; string result = ""; double statusBit; int counter = 0; byte[] zero = new byte[4];
 
             byte[] cm = new byte[2];
 
@@ -923,8 +923,8 @@ namespace Belsarex.indFace2x.GUI
             {
                 if (returnValue[0] == GlobalVariable.address && returnValue[1] == 3)
                 {
-                    mc = returnValue[6] & (byte)(Math.Pow(2, 0));
-                    if (mc != 1)
+                    statusBit = returnValue[6] & (byte)(Math.Pow(2, 0));
+                    if (statusBit != 1)
                     {
                         Array.Clear(zero, 0, zero.Length);
                         result = modBusDll1.CihazYaz(40195, 2, zero);
@@ -983,8 +983,8 @@ namespace Belsarex.indFace2x.GUI
                         {
                             if (returnValue[0] == GlobalVariable.address && returnValue[1] == 3)
                             {
-                                mc = returnValue[6] & (byte)(Math.Pow(2, 2));
-                                if (mc != 0) counter = 0; else counter++;
+                                statusBit = returnValue[6] & (byte)(Math.Pow(2, 2));
+                                if (statusBit != 0) counter = 0; else counter++;
                             }
                         }
                         else counter++;
@@ -997,8 +997,8 @@ namespace Belsarex.indFace2x.GUI
                     {
                         if (returnValue[0] == GlobalVariable.address && returnValue[1] == 3)
                         { 
-                            mc = returnValue[6] & (byte)(Math.Pow(2, 0));//remain zero
-                            if (mc == 1)
+                            statusBit = returnValue[6] & (byte)(Math.Pow(2, 0));//remain zero
+                            if (statusBit == 1)
                             {
                                 stripLblDescription.Text = GlobalVariable.Message[47];
                                 Application.DoEvents();
