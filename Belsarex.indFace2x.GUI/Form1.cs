@@ -467,12 +467,9 @@ namespace Belsarex.indFace2x.GUI
                     // Replaces the choices with values 0..2, taking their texts from Message
                     // 257..259.
                     Values[] ECalValue = new Values[3];
-                    Values temp0 = new Values("0", GlobalVariable.Message[257]);
-                    ECalValue[0] = temp0;
-                    Values temp1 = new Values("1", GlobalVariable.Message[258]);
-                    ECalValue[1] = temp1;
-                    Values temp2 = new Values("2", GlobalVariable.Message[259]);
-                    ECalValue[2] = temp2;
+                    ECalValue[0] = new Values("0", GlobalVariable.Message[257]);
+                    ECalValue[1] = new Values("1", GlobalVariable.Message[258]);
+                    ECalValue[2] = new Values("2", GlobalVariable.Message[259]);
                     _device.ParameterList[ecalIndex].valueArray = ECalValue;
                 }
             }
@@ -571,27 +568,27 @@ namespace Belsarex.indFace2x.GUI
             xmlContents.Load(GlobalVariable.pathExe + "\\" + GlobalVariable.xmlName);
 
             string controlName, writtenValue, ContainerName;
-            XmlNode x;
+            XmlNode section;
 
-            XmlNode xTemp = xmlContents.DocumentElement;
+            XmlNode root = xmlContents.DocumentElement;
 
             Control control;
-            for (int i = 0; i < xTemp.ChildNodes.Count; i++)
+            for (int i = 0; i < root.ChildNodes.Count; i++)
             {
-                ContainerName = xTemp.ChildNodes[i].LocalName;
+                ContainerName = root.ChildNodes[i].LocalName;
                 if (ContainerName == "ProgramStrings")
                 {
-                    x = xmlContents.DocumentElement.SelectSingleNode(ContainerName);
-                    for (int j = 0; j < x.ChildNodes.Count; j++)
+                    section = xmlContents.DocumentElement.SelectSingleNode(ContainerName);
+                    for (int j = 0; j < section.ChildNodes.Count; j++)
                     {
-                        controlName = x.ChildNodes[j].LocalName;
+                        controlName = section.ChildNodes[j].LocalName;
 
                         // Padding with spaces lets Substring(0, 14) run on names shorter than the
                         // prefix without throwing; the same trick is used for the other prefix
                         // checks below.
                         if ((controlName + "              ").Substring(0, 14) == "DescriptionFor")
                         {
-                            writtenValue = x.ChildNodes[j].InnerText;
+                            writtenValue = section.ChildNodes[j].InnerText;
                             // Strips the 14-character "DescriptionFor" prefix, so
                             // "DescriptionForbtnSave" targets the control named "btnSave".
                             controlName = controlName.Substring(14, controlName.Length - 14);
@@ -603,10 +600,10 @@ namespace Belsarex.indFace2x.GUI
                         {
                             if (controlName == "headerColumn1GridText")
                                 headerColumn1GridText =
-                                    x.ChildNodes[j].InnerText;
+                                    section.ChildNodes[j].InnerText;
                             else if (controlName == "headerColumn2GridText")
                                 headerColumn2GridText =
-                                    x.ChildNodes[j].InnerText;
+                                    section.ChildNodes[j].InnerText;
                         }
                         else if ((controlName + "      ").Substring(0, 7) == "Message")
                         {
@@ -614,27 +611,27 @@ namespace Belsarex.indFace2x.GUI
                             // slot 94; a shorter name or non-digit characters throw here and stop
                             // the whole load.
                             GlobalVariable.Message[Convert.ToInt32(controlName.Substring(7, 3))] =
-                                x.ChildNodes[j].InnerText;
+                                section.ChildNodes[j].InnerText;
                         }
                     }
                 }
                 else if (ContainerName == "menuStripLanguage")
                 {
-                    x = xmlContents.DocumentElement.SelectSingleNode(ContainerName);
-                    for (int j = 0; j < x.ChildNodes.Count; j++)
+                    section = xmlContents.DocumentElement.SelectSingleNode(ContainerName);
+                    for (int j = 0; j < section.ChildNodes.Count; j++)
                     {
                         // Every child of menuStripLanguage needs a LanguageXmlPath attribute,
                         // otherwise this indexer returns null and the load throws.
-                        writtenValue = x.ChildNodes[j].Attributes["LanguageXmlPath"].InnerText;
+                        writtenValue = section.ChildNodes[j].Attributes["LanguageXmlPath"].InnerText;
                         // ContainerName is reused here for the menu caption, which is safe only
                         // because the outer loop reassigns it at the start of each iteration.
-                        ContainerName = x.ChildNodes[j].InnerText;
+                        ContainerName = section.ChildNodes[j].InnerText;
                         AddLanguageToMenu(writtenValue, ContainerName, j.ToString());
                     }
                 }
                 else if ((ContainerName + "         ").Substring(0, 9) != "Parameter" && ContainerName != "#comment")
                 {
-                    x = xmlContents.DocumentElement.SelectSingleNode(ContainerName);
+                    section = xmlContents.DocumentElement.SelectSingleNode(ContainerName);
                     switch (ContainerName)
                     {
                         case "TopPanel":
@@ -652,10 +649,10 @@ namespace Belsarex.indFace2x.GUI
                             control = tabC;
                             break;
                     }
-                    for (int j = 0; j < x.ChildNodes.Count; j++)
+                    for (int j = 0; j < section.ChildNodes.Count; j++)
                     {
-                        controlName = x.ChildNodes[j].LocalName;
-                        writtenValue = x.ChildNodes[j].InnerText;
+                        controlName = section.ChildNodes[j].LocalName;
+                        writtenValue = section.ChildNodes[j].InnerText;
                         FillControlNames(writtenValue, controlName, control); //controlName is control. Control in control
                     }
                 }
