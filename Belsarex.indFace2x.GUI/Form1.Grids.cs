@@ -413,55 +413,55 @@ namespace Belsarex.indFace2x.GUI
         {
             byte[] cihazdanOku;
            
-            int add = 0;
+            int offset = 0;
             cihazdanOku = modBusDll1.CihazOkuByte(47042, 28);
             if (cihazdanOku == null || cihazdanOku.Length == 0) return;
             if (cihazdanOku[0] == GlobalVariable.address && cihazdanOku[1] == 3)
             {
-                GlobalVariable.DeviceIdMemoryOne.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.DeviceIdMemoryOne.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.DeviceIdMemoryOne.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                GlobalVariable.DeviceIdMemoryOne.startingOfNvm = setpointWeight(3 + offset, cihazdanOku);
+                GlobalVariable.DeviceIdMemoryOne.length = cihazdanOku[7 + offset] + (cihazdanOku[8 + offset] * 256);
+                GlobalVariable.DeviceIdMemoryOne.quantity = cihazdanOku[9 + offset] + (cihazdanOku[10 + offset] * 256);
                 GlobalVariable.DeviceIdMemoryOne.firstReadByte = 11;
                 GlobalVariable.DeviceIdMemoryOne.memoryInfoLength = 32;
                 GlobalVariable.DeviceIdMemoryOne.whichMemory = "id1";
-                add += 8;
-                GlobalVariable.DeviceIdMemoryTwo.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.DeviceIdMemoryTwo.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.DeviceIdMemoryTwo.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                offset += 8;
+                GlobalVariable.DeviceIdMemoryTwo.startingOfNvm = setpointWeight(3 + offset, cihazdanOku);
+                GlobalVariable.DeviceIdMemoryTwo.length = cihazdanOku[7 + offset] + (cihazdanOku[8 + offset] * 256);
+                GlobalVariable.DeviceIdMemoryTwo.quantity = cihazdanOku[9 + offset] + (cihazdanOku[10 + offset] * 256);
                 GlobalVariable.DeviceIdMemoryTwo.firstReadByte = 11;
                 GlobalVariable.DeviceIdMemoryTwo.memoryInfoLength = 32;
                 GlobalVariable.DeviceIdMemoryTwo.whichMemory = "id2";
-                add += 8;
-                GlobalVariable.ParameterTableMemory.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.ParameterTableMemory.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.ParameterTableMemory.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                offset += 8;
+                GlobalVariable.ParameterTableMemory.startingOfNvm = setpointWeight(3 + offset, cihazdanOku);
+                GlobalVariable.ParameterTableMemory.length = cihazdanOku[7 + offset] + (cihazdanOku[8 + offset] * 256);
+                GlobalVariable.ParameterTableMemory.quantity = cihazdanOku[9 + offset] + (cihazdanOku[10 + offset] * 256);
                 GlobalVariable.ParameterTableMemory.firstReadByte = 9;
                 GlobalVariable.ParameterTableMemory.memoryInfoLength = 4;
                 GlobalVariable.ParameterTableMemory.whichMemory = "pt";
-                add += 8;
-                GlobalVariable.ApplicationWriteMemory.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.ApplicationWriteMemory.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.ApplicationWriteMemory.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                offset += 8;
+                GlobalVariable.ApplicationWriteMemory.startingOfNvm = setpointWeight(3 + offset, cihazdanOku);
+                GlobalVariable.ApplicationWriteMemory.length = cihazdanOku[7 + offset] + (cihazdanOku[8 + offset] * 256);
+                GlobalVariable.ApplicationWriteMemory.quantity = cihazdanOku[9 + offset] + (cihazdanOku[10 + offset] * 256);
                 GlobalVariable.ApplicationWriteMemory.firstReadByte = 9;
                 GlobalVariable.ApplicationWriteMemory.memoryInfoLength = 4;
                 GlobalVariable.ApplicationWriteMemory.whichMemory = "apw";
-                add += 8;
-                GlobalVariable.setW.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.setW.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.setW.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                offset += 8;
+                GlobalVariable.setW.startingOfNvm = setpointWeight(3 + offset, cihazdanOku);
+                GlobalVariable.setW.length = cihazdanOku[7 + offset] + (cihazdanOku[8 + offset] * 256);
+                GlobalVariable.setW.quantity = cihazdanOku[9 + offset] + (cihazdanOku[10 + offset] * 256);
                 GlobalVariable.setW.firstReadByte = 9;
                 GlobalVariable.setW.memoryInfoLength = 24;
                 GlobalVariable.setW.whichMemory = "setW";
-                add += 8;
-                GlobalVariable.setC.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.setC.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
-                GlobalVariable.setC.quantity = cihazdanOku[9 + add] + (cihazdanOku[10 + add] * 256);
+                offset += 8;
+                GlobalVariable.setC.startingOfNvm = setpointWeight(3 + offset, cihazdanOku);
+                GlobalVariable.setC.length = cihazdanOku[7 + offset] + (cihazdanOku[8 + offset] * 256);
+                GlobalVariable.setC.quantity = cihazdanOku[9 + offset] + (cihazdanOku[10 + offset] * 256);
                 GlobalVariable.setC.firstReadByte = 9;
                 GlobalVariable.setC.memoryInfoLength = 24;
                 GlobalVariable.setC.whichMemory = "setC";
-                add += 8;
-                GlobalVariable.EplMemory.startingOfNvm = setpointWeight(3 + add, cihazdanOku);
-                GlobalVariable.EplMemory.length = cihazdanOku[7 + add] + (cihazdanOku[8 + add] * 256);
+                offset += 8;
+                GlobalVariable.EplMemory.startingOfNvm = setpointWeight(3 + offset, cihazdanOku);
+                GlobalVariable.EplMemory.length = cihazdanOku[7 + offset] + (cihazdanOku[8 + offset] * 256);
                 GlobalVariable.EplMemory.quantity = 5;
                 GlobalVariable.EplMemory.firstReadByte = 9;
                 GlobalVariable.EplMemory.memoryInfoLength = 206;
@@ -528,13 +528,13 @@ namespace Belsarex.indFace2x.GUI
                 bByte.CopyTo(send, 4);
                 reConnectForEth();
                 result = modBusDll1.CihazYaz(47043, 4, send);  //cihazdan okuyacagimiz nvm adresini bu satir ile gönderiyoruz.
-                int c = 0;
+                int tries = 0;
                 do
                 {
                     cihazdanOku = modBusDll1.CihazOkuByte(47043, 4);
                     if (cihazdanOku == null || cihazdanOku.Length < 10) return;
-                    c++;
-                } while (c < 5 && !(cihazdanOku[9] == 4));  //Baska bir paket geldiyse dönsün.(Önceki taleple atilmis ve degeri gelmemis olabilir.)
+                    tries++;
+                } while (tries < 5 && !(cihazdanOku[9] == 4));  //Baska bir paket geldiyse dönsün.(Önceki taleple atilmis ve degeri gelmemis olabilir.)
                 if (cihazdanOku[9] == 4)
                 {
                     cihazdanOku = modBusDll1.CihazOkuByte(47044, (sendByteLen / 2) + 3);
