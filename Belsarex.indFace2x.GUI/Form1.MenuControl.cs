@@ -327,11 +327,11 @@ namespace Belsarex.indFace2x.GUI
 						// Holds the device string from before the name lookup. The form is rebuilt
 						// only when the connected device differs, otherwise only the setpoint grid
 						// is refreshed.
-						string placeholderString = GlobalVariable.deviceString;
+						string previousDeviceString = GlobalVariable.deviceString;
 						System.Threading.Thread.Sleep(200);
 						lblDeviceNameHeader.Text = findDeviceName();
 						lblDeviceNameHeader.ForeColor = Color.Blue;
-						if (placeholderString != GlobalVariable.deviceString)
+						if (previousDeviceString != GlobalVariable.deviceString)
 						{
 							openDevice();
 							fillForm();

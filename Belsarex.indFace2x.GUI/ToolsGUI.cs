@@ -225,9 +225,9 @@ namespace Belsarex.indFace2x.GUI
             Byte[] deviceData;
             byte[] iPByte = new byte[4];
             string _IP;
-            int arrayIndexLenght = 0;
-            double tempFormula = 0;
-            string returnValue_Valu = "";
+            int bytePosition = 0;
+            double numericValue = 0;
+            string parameterValue = "";
             if (!GlobalVariable.comeFromBackup)
             {
                 bar.Visible = true;
@@ -302,8 +302,8 @@ namespace Belsarex.indFace2x.GUI
                         }
                         if (index > -1)
                         {
-                            arrayIndexLenght = 0;
-                            returnValue_Valu = "";
+                            bytePosition = 0;
+                            parameterValue = "";
                             if (myParameter.ReadFormat == "Mac")
                             {
                                 indexPlus1 = deviceParameterList.FindIndex(delegate (DeviceValues x2) { return x2.Address == myParameter.DeviceAdd + 1; });
@@ -314,13 +314,13 @@ namespace Belsarex.indFace2x.GUI
                                 // read.
                                 for (int i = (myParameter.FirstByte - 1); i < myParameter.LastByte; i++)
                                 {
-                                    macAddr[arrayIndexLenght] = deviceParameterList[index].ByteValue[i];
-                                    arrayIndexLenght++;
+                                    macAddr[bytePosition] = deviceParameterList[index].ByteValue[i];
+                                    bytePosition++;
                                 }
                                 for (int i = 0; i < 5 - (myParameter.LastByte - myParameter.FirstByte); i++)
                                 {
-                                    macAddr[arrayIndexLenght] = deviceParameterList[indexPlus1].ByteValue[i];
-                                    arrayIndexLenght++;
+                                    macAddr[bytePosition] = deviceParameterList[indexPlus1].ByteValue[i];
+                                    bytePosition++;
                                 }
                                 string tempMac = "";
                                 for (int i = 0; i < macAddr.Length; i++)
@@ -329,18 +329,18 @@ namespace Belsarex.indFace2x.GUI
                                     if (i < (macAddr.Length - 1))
                                         tempMac += ":";
                                 }
-                                returnValue_Valu = tempMac;
+                                parameterValue = tempMac;
                             }
                             else if (myParameter.ReadFormat == "Bit")
                             {
                                 // LastByte holds the 1-based bit number within the byte. Example:
                                 // LastByte 3 tests mask 4.
-                                tempFormula = deviceParameterList[index].ByteValue[myParameter.FirstByte - 1] & Convert.ToByte(Math.Pow(2, myParameter.LastByte - 1));
-                                returnValue_Valu = tempFormula.ToString() == "0" ? "0" : "1";
+                                numericValue = deviceParameterList[index].ByteValue[myParameter.FirstByte - 1] & Convert.ToByte(Math.Pow(2, myParameter.LastByte - 1));
+                                parameterValue = numericValue.ToString() == "0" ? "0" : "1";
                             }
                             else
                             {
-                                tempFormula = 0;
+                                numericValue = 0;
                                 string returnValue = "";
 
                                 for (int i = (myParameter.FirstByte - 1); i < myParameter.LastByte; i++)
@@ -353,7 +353,7 @@ namespace Belsarex.indFace2x.GUI
                                             // displays as "25". Date parts are joined with dots,
                                             // and no dot follows the third part.
                                             string tempDate = Tools.karakterEkle(deviceParameterList[index].ByteValue[i].ToString("X"),2,true,'0');
-                                            if (arrayIndexLenght == 2)
+                                            if (bytePosition == 2)
                                                 returnValue += tempDate;
                                             else
                                                 returnValue += tempDate + ".";
@@ -361,16 +361,16 @@ namespace Belsarex.indFace2x.GUI
                                         case "Time":
                                             // Time reads the bytes in reverse order, starting from
                                             // ByteValue[2], independent of FirstByte.
-                                            string tempTime = deviceParameterList[index].ByteValue[2 - arrayIndexLenght].ToString("X");
-                                            if (arrayIndexLenght == (myParameter.LastByte - myParameter.FirstByte))
+                                            string tempTime = deviceParameterList[index].ByteValue[2 - bytePosition].ToString("X");
+                                            if (bytePosition == (myParameter.LastByte - myParameter.FirstByte))
                                                 returnValue += tempTime;
                                             else
                                                 returnValue += tempTime + ":";
                                             break;
                                         case "Ip":
-                                            if (arrayIndexLenght < 4)
-                                                iPByte[arrayIndexLenght] = deviceParameterList[index].ByteValue[myParameter.FirstByte - 1 + 3 - arrayIndexLenght];
-                                            if (arrayIndexLenght == 3)
+                                            if (bytePosition < 4)
+                                                iPByte[bytePosition] = deviceParameterList[index].ByteValue[myParameter.FirstByte - 1 + 3 - bytePosition];
+                                            if (bytePosition == 3)
                                             {
                                                 IPAddress _address = new IPAddress(iPByte);
                                                 _IP = _address.ToString();
@@ -383,31 +383,31 @@ namespace Belsarex.indFace2x.GUI
                                         case "Byte":
                                             // Little-endian: each later byte is worth 256 times
                                             // more. SPByte below is big-endian over four bytes.
-                                            tempFormula += deviceParameterList[index].ByteValue[i] * Math.Pow(256, arrayIndexLenght);
-                                            returnValue = tempFormula.ToString();
+                                            numericValue += deviceParameterList[index].ByteValue[i] * Math.Pow(256, bytePosition);
+                                            returnValue = numericValue.ToString();
                                             break;
                                         case "SPByte":
-                                            tempFormula += deviceParameterList[index].ByteValue[i] * Math.Pow(256, 3 - arrayIndexLenght);
-                                            returnValue = tempFormula.ToString();
+                                            numericValue += deviceParameterList[index].ByteValue[i] * Math.Pow(256, 3 - bytePosition);
+                                            returnValue = numericValue.ToString();
                                             break;
                                         case "ByteTekNokta":
                                             // One fixed decimal place. The output uses a comma
                                             // separator, and the write path strips that comma
                                             // again.
-                                            tempFormula += deviceParameterList[index].ByteValue[i] * Math.Pow(256, arrayIndexLenght) / 10;
-                                            returnValue = tempFormula.ToString("#0.0", CultureInfo.InvariantCulture).Replace(".", ",");
+                                            numericValue += deviceParameterList[index].ByteValue[i] * Math.Pow(256, bytePosition) / 10;
+                                            returnValue = numericValue.ToString("#0.0", CultureInfo.InvariantCulture).Replace(".", ",");
                                             break;
 
                                         case "ByteDecimal":
-                                            tempFormula += deviceParameterList[index].ByteValue[i] * Math.Pow(256, arrayIndexLenght);
-                                            returnValue = weightFormat(tempFormula, GlobalVariable.decimalPoint);
+                                            numericValue += deviceParameterList[index].ByteValue[i] * Math.Pow(256, bytePosition);
+                                            returnValue = weightFormat(numericValue, GlobalVariable.decimalPoint);
                                             break;
                                     }
-                                    arrayIndexLenght++;
+                                    bytePosition++;
                                 }
-                                returnValue_Valu = returnValue;
+                                parameterValue = returnValue;
                             }
-                            myParameter.currentValue = returnValue_Valu;
+                            myParameter.currentValue = parameterValue;
                             myParameter.tempValue = myParameter.currentValue;
 
                         }
