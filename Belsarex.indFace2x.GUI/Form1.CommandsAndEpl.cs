@@ -129,9 +129,9 @@ namespace Belsarex.indFace2x.GUI
         private void Commands(byte commandsDecimal)
         {
             if (!_connectedToDevice) return;
-            var tare = new byte[2];
-            tare[1] = commandsDecimal;
-            var response = modBusDll1.CihazYaz(40026, 1, tare);
+            var command = new byte[2];
+            command[1] = commandsDecimal;
+            modBusDll1.CihazYaz(40026, 1, command);
         }
         // sıfırla
         private void btnZero_Click(object sender, EventArgs e)
