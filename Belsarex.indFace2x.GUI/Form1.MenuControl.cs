@@ -638,17 +638,17 @@ namespace Belsarex.indFace2x.GUI
 		}
 
 		/// <summary>
-		/// Reads worldSize words and returns exactly worldSize*2 data bytes, zero-filled on
+		/// Reads wordCount words and returns exactly wordCount*2 data bytes, zero-filled on
 		/// failure. The first 3 reply bytes are skipped. A reply longer than 5 bytes but shorter
-		/// than 3 + worldSize*2 makes Array.Copy throw.
+		/// than 3 + wordCount*2 makes Array.Copy throw.
 		/// </summary>
-		private byte[] read47045s(int adres, int worldSize)
+		private byte[] read47045s(int adres, int wordCount)
 		{
-			byte[] bytes = modBusDll1.CihazOkuByte(adres, worldSize);
-			byte[] readBytes = new byte[worldSize * 2];
-			Array.Clear(readBytes, 0, worldSize * 2);
+			byte[] bytes = modBusDll1.CihazOkuByte(adres, wordCount);
+			byte[] readBytes = new byte[wordCount * 2];
+			Array.Clear(readBytes, 0, wordCount * 2);
 			if (bytes != null && bytes.Length > 5)
-				Array.Copy(bytes, 3, readBytes, 0, worldSize * 2);
+				Array.Copy(bytes, 3, readBytes, 0, wordCount * 2);
 			return readBytes;
 		}
 
